@@ -1,0 +1,25 @@
+using UnityEngine;
+using Spark;
+
+
+public class DebugMenuLogic : MenuBase
+{
+    public override void OnKeyDown(GameObject btn, bool state)
+    {
+        if (state)
+        {
+            switch (btn.transform.parent.name)
+            {
+                case "propMenu":
+                    testProp(btn.name);
+                    break;
+                default:
+                    break;
+            }
+        }
+    }
+
+    private void testProp(string propName)
+    {
+    }
+}

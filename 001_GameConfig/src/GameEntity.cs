@@ -1,0 +1,10 @@
+using System.Collections;
+using UnityEngine;
+
+public class GameEntity : SparkBehaviour
+{
+    protected virtual IEnumerator Start()
+    {
+        return null;
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+using Spark;
+
+public class HeroRunProg : SparkBehaviour
+{
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+using URunWebAPI.GameConfig;
+
+public class PopUpGuideMenu : MonoBehaviour
+{
+
+}

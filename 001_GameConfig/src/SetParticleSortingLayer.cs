@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class SetParticleSortingLayer : MonoBehaviour
+{
+    public string sortingLayerName;
+
+    void Start()
+    {
+        GetComponent<ParticleSystem>().GetComponent<Renderer>().sortingLayerName = sortingLayerName;
+    }
+}

@@ -1,0 +1,5 @@
+namespace URunWebAPI.Models {
+    public class DustResult : CommonResult {
+        public int dustChange { get; set; }
+    }
+}

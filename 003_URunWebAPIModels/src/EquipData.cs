@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace URunWebAPI.Models {
+    [ProtoContract]
+    public class EquipData {
+        [ProtoMember(1)]
+        public int EquipConfig { get; set; }
+        [ProtoMember(2)]
+        public bool IsLocked { get; set; }
+        [ProtoMember(3)]
+        public int Level { get; set; }
+        [ProtoMember(4)]
+        public int Star { get; set; }
+        [ProtoMember(5)]
+        public List<EquipEnchantCombo> Combos { get; set; }
+    }
+
+    [ProtoContract]
+    public class EquipEnchantCombo {
+        [ProtoMember(1)]
+        public List<EquipEnchant> Enchants { get; set; }
+    }
+
+    [ProtoContract]
+    public class EquipEnchant {
+        [ProtoMember(1)]
+        public int Category { get; set; }
+        [ProtoMember(2)]
+        public int Tier { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+namespace URunWebAPI.Models {
+    public class FarmResttimes : ResourceResult {
+        public LevelFarm levelFarm { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+namespace URunWebAPI.Models {
+    public class LotteryRewardResult : RewardResult {
+        public int DiamondLotteryCount { get; set; }
+    }
+}

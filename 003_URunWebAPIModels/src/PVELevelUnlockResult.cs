@@ -1,0 +1,7 @@
+namespace URunWebAPI.Models
+{
+	public class PVELevelUnlockResult : EnergyResult
+	{
+		public int BestLevel { get; set; }
+	}
+}

@@ -1,0 +1,10 @@
+namespace URunWebAPI.Models
+{
+    public class PveLevelBase
+    {
+        public int level { get; set; }
+        public int reward { get; set; }
+
+    }
+
+}
