@@ -21,5 +21,6 @@ public class DebugMenuLogic : MenuBase
 
     private void testProp(string propName)
     {
+        Player.Instance.trySetProp(int.Parse(propName));
     }
 }

@@ -19,7 +19,7 @@ public class RaceStartCountDown : SparkBehaviour
 	ulong synTime{
 		get{
 			if(SparkSingleton<ClientBattleManager>.Instance.IsPVE)
-				return (ulong)UnityEngine.Time.realtimeSinceStartup * 1000;
+				return (ulong)(UnityEngine.Time.realtimeSinceStartup * 1000);
 			else
 				return uLink.Network.timeInMillis;
         }

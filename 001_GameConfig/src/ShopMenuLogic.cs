@@ -140,6 +140,10 @@ public class ShopMenuLogic : URMenuBase
 
     private void DisableTitle()
     {
+        titleBuyDiamond.SetActive(false);
+        titleBuyGold.SetActive(false);
+        titleBuyHp.SetActive(false);
+        titleBuyTail.SetActive(false);
     }
 
     private void TrySetCost(Dictionary<string, int> cost, string remoteKey)

@@ -2,8 +2,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 
 namespace URunWebAPI.Models {
-    [ProtoContract]
-    public class EquipData {
+    public partial class EquipData {
         [ProtoMember(1)]
         public int EquipConfig { get; set; }
         [ProtoMember(2)]

@@ -2,11 +2,9 @@ using ProtoBuf;
 using URunWebAPI.Core;
 
 namespace URunWebAPI.Models {
-    [ProtoContract]
     public partial class HeroData : MateData {
 
     }
-    [ProtoContract]
     public partial class PetData : MateData {
 
     }

@@ -262,7 +262,7 @@ namespace URunWebAPI.Models
     }
 
     [ProtoContract]
-    public class HeroData
+    public partial class HeroData
     {
         [ProtoMember(1)]
         public uint id { get; set; }
@@ -295,7 +295,7 @@ namespace URunWebAPI.Models
     }
 
     [ProtoContract]
-    public class EquipData
+    public partial class EquipData
     {
         [ProtoMember(1)]
         public uint id { get; set; }
@@ -325,7 +325,7 @@ namespace URunWebAPI.Models
     }
 
     [ProtoContract]
-    public class PetData
+    public partial class PetData
     {
         [ProtoMember(1)]
         public int configId { get; set; }

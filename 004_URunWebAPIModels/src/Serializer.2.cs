@@ -10,77 +10,77 @@ namespace URunWebAPI.Models {
             }
             uint msgFieldValue_id = instance.id;
             if ((msgFieldValue_id != default(uint))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt32(msgFieldValue_id, dest);
             }
             else {
             }
             ushort msgFieldValue_equip = instance.equip;
             if ((msgFieldValue_equip != default(ushort))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt16(msgFieldValue_equip, dest);
             }
             else {
             }
             uint msgFieldValue_hero = instance.hero;
             if ((msgFieldValue_hero != default(uint))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt32(msgFieldValue_hero, dest);
             }
             else {
             }
             ushort msgFieldValue_attr1 = instance.attr1;
             if ((msgFieldValue_attr1 != default(ushort))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt16(msgFieldValue_attr1, dest);
             }
             else {
             }
             ushort msgFieldValue_attr2 = instance.attr2;
             if ((msgFieldValue_attr2 != default(ushort))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt16(msgFieldValue_attr2, dest);
             }
             else {
             }
             byte msgFieldValue_enchant = instance.enchant;
             if ((msgFieldValue_enchant != default(byte))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteByte(msgFieldValue_enchant, dest);
             }
             else {
             }
             bool msgFieldValue_locked = instance.locked;
             if (msgFieldValue_locked) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(msgFieldValue_locked, dest);
             }
             else {
             }
             byte msgFieldValue_enchantAttr1 = instance.enchantAttr1;
             if ((msgFieldValue_enchantAttr1 != default(byte))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteByte(msgFieldValue_enchantAttr1, dest);
             }
             else {
             }
             byte msgFieldValue_enchantAttr2 = instance.enchantAttr2;
             if ((msgFieldValue_enchantAttr2 != default(byte))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteByte(msgFieldValue_enchantAttr2, dest);
             }
             else {
             }
             uint msgFieldValue_exp = instance.exp;
             if ((msgFieldValue_exp != default(uint))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt32(msgFieldValue_exp, dest);
             }
             else {
             }
             byte msgFieldValue_evoCount = instance.evoCount;
             if ((msgFieldValue_evoCount != default(byte))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteByte(msgFieldValue_evoCount, dest);
             }
             else {
@@ -304,7 +304,7 @@ namespace URunWebAPI.Models {
             }
             uint msgFieldValue_id = instance.id;
             if ((msgFieldValue_id != default(uint))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt32(msgFieldValue_id, dest);
             }
             else {
@@ -336,49 +336,49 @@ namespace URunWebAPI.Models {
             }
             int msgFieldValue_pvpRank = instance.pvpRank;
             if ((msgFieldValue_pvpRank != default(int))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(msgFieldValue_pvpRank, dest);
             }
             else {
             }
             int msgFieldValue_pvpPoint = instance.pvpPoint;
             if ((msgFieldValue_pvpPoint != default(int))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(msgFieldValue_pvpPoint, dest);
             }
             else {
             }
             int msgFieldValue_action = instance.action;
             if ((msgFieldValue_action != default(int))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(msgFieldValue_action, dest);
             }
             else {
             }
             int msgFieldValue_level = instance.level;
             if ((msgFieldValue_level != default(int))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(msgFieldValue_level, dest);
             }
             else {
             }
             uint msgFieldValue_pvpGoldTotal = instance.pvpGoldTotal;
             if ((msgFieldValue_pvpGoldTotal != default(uint))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt32(msgFieldValue_pvpGoldTotal, dest);
             }
             else {
             }
             uint msgFieldValue_pvpDiamondTotal = instance.pvpDiamondTotal;
             if ((msgFieldValue_pvpDiamondTotal != default(uint))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt32(msgFieldValue_pvpDiamondTotal, dest);
             }
             else {
             }
             bool msgFieldValue_isOnline = instance.isOnline;
             if (msgFieldValue_isOnline) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(msgFieldValue_isOnline, dest);
             }
             else {
@@ -392,7 +392,7 @@ namespace URunWebAPI.Models {
             }
             int msgFieldValue_charm = instance.charm;
             if ((msgFieldValue_charm != default(int))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(msgFieldValue_charm, dest);
             }
             else {
@@ -446,7 +446,7 @@ namespace URunWebAPI.Models {
             }
             else {
                 for (int i = 0; (i < arrElem_battleProps.Count); i = (i + 1)) {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(arrElem_battleProps[i], dest);
                 }
             }
@@ -731,7 +731,7 @@ namespace URunWebAPI.Models {
                     }
                     else {
                         ProtoBuf.SubItemToken token_battleProps = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) {
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) {
                             int tmp54 = source.ReadInt32();
                             oldArr_battleProps.Add(tmp54);
                         }
@@ -763,14 +763,14 @@ namespace URunWebAPI.Models {
             }
             int msgFieldValue_configID = instance.configID;
             if ((msgFieldValue_configID != default(int))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(msgFieldValue_configID, dest);
             }
             else {
             }
             int msgFieldValue_level = instance.level;
             if ((msgFieldValue_level != default(int))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(msgFieldValue_level, dest);
             }
             else {
@@ -887,28 +887,28 @@ namespace URunWebAPI.Models {
             }
             uint msgFieldValue_friend = instance.friend;
             if ((msgFieldValue_friend != default(uint))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt32(msgFieldValue_friend, dest);
             }
             else {
             }
             byte msgFieldValue_relation = instance.relation;
             if ((msgFieldValue_relation != default(byte))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteByte(msgFieldValue_relation, dest);
             }
             else {
             }
             int msgFieldValue_last_send = instance.last_send;
             if ((msgFieldValue_last_send != default(int))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(msgFieldValue_last_send, dest);
             }
             else {
             }
             int msgFieldValue_last_mist = instance.last_mist;
             if ((msgFieldValue_last_mist != default(int))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(msgFieldValue_last_mist, dest);
             }
             else {
@@ -924,7 +924,7 @@ namespace URunWebAPI.Models {
             }
             int msgFieldValue_time = instance.time;
             if ((msgFieldValue_time != default(int))) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(msgFieldValue_time, dest);
             }
             else {

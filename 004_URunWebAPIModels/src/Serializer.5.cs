@@ -2,6 +2,7 @@ namespace URunWebAPI.Models
 {
   using ProtoBuf;
   using ProtoBuf.Meta;
+  using URunProto = global::URunWebAPI.Models;
 
   public sealed partial class Serializer : TypeModel {
     static URunProto.PvPRecord Read(URunProto.PvPRecord instance, ProtoReader source) {
