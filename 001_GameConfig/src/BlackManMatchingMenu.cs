@@ -412,7 +412,7 @@ public class BlackManMatchingMenu : URMenuBase
                 listIndex[i] = new AccountWaitInfo()
                 {
                     id = (uint)i,
-                    name = nameRamdonConfig.Instance.pleaseGivemeAName(),
+                    name = nameRamdonConfig.Instance.pleaseGivemeAName(true),
                     isAI = true,
                     isBalckMan = isblackMan,
                     SpwanIndex = spawnIndex,

@@ -21,7 +21,7 @@ public class PositionBroadcaster : SparkBehaviour
 
     void broadcastPos()
     {
-        networkView.RPC("HandlePostionSync", uLink.RPCMode.Others, cachedTransform.position,
+        networkView.RPC("HandlePostionSync", uLink.RPCMode.Others, (Vector2)cachedTransform.position,
             cachedRigidBody2D.velocity, SparkNetwork.fixedNetworkTimeInMillis);
     }
 }

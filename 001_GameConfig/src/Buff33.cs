@@ -1,0 +1,20 @@
+using Spark;
+
+using UnityEngine;
+
+using Random = UnityEngine.Random;
+public class Buff33 : BattleBuffBase
+{
+    protected Hero owner;
+
+    public override void addToHero(Hero hero)
+    {
+        
+        owner = hero;
+    }
+
+    public override void initValues(float val)
+    {
+        
+    }
+}

@@ -1,0 +1,6 @@
+// Argument of EvtType.OnBuffEffectActive.
+public struct BuffActiveData
+{
+    public int buffId;
+    public float param;
+}

@@ -1,0 +1,6 @@
+// Whether a hero is standing or running.
+public enum HeroRunStatus
+{
+    Idle,
+    Run,
+}

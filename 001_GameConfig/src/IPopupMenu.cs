@@ -1,0 +1,5 @@
+// A menu that knows whether it is currently popped up.
+public interface IPopupMenu
+{
+    bool IsPopup { get; set; }
+}

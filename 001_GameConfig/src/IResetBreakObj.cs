@@ -1,0 +1,5 @@
+// A breakable scene object that can be put back to its starting state.
+public interface IResetBreakObj
+{
+    void Reset();
+}

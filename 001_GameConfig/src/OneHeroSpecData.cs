@@ -1,0 +1,6 @@
+// One row of the hero table.
+public class OneHeroSpecData : HeroSpecData
+{
+    // The hero's own prop, -1 for none.
+    public int uniquePropId { get; set; }
+}

@@ -1,0 +1,7 @@
+// Kind of a prop.
+public enum PropType
+{
+    NORMAL,
+    SHIELD,
+    BUTT,
+}

@@ -1,0 +1,5 @@
+// Notification data: the prop a hero got or used.
+public struct SetPropData
+{
+    public int propId;
+}

@@ -1,0 +1,5 @@
+// Argument of a SparkNotification listener method.
+public class SparkEvent
+{
+    public object arg;
+}

@@ -1,0 +1,9 @@
+// State of a day's button in the seven-day check-in.
+public enum WeekCheckBtnType
+{
+    None,
+    Got,
+    Miss,
+    CanGet,
+    TomGet,
+}

@@ -1,0 +1,9 @@
+// Stand-in for uLink's NetworkDisconnection.
+namespace uLink
+{
+    public enum NetworkDisconnection
+    {
+        Disconnected,
+        LostConnection
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for uLink's RPCMode.
+namespace uLink
+{
+    public enum RPCMode
+    {
+        Server,
+        Others,
+        OthersExceptOwner
+    }
+}
