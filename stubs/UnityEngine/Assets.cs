@@ -60,9 +60,4 @@ namespace UnityEngine
     {
         public float length { get; internal set; } = 1f;
     }
-
-    public class Material : Object
-    {
-        public Color color { get; set; } = Color.white;
-    }
 }

@@ -92,11 +92,6 @@ namespace UnityEngine
             return gameObject.GetComponentInParent<T>();
         }
 
-        public T[] GetComponentsInParent<T>(bool includeInactive = false)
-        {
-            return gameObject.GetComponentsInParent<T>(includeInactive);
-        }
-
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
         {
             gameObject.SendMessage(methodName, value, options);
@@ -105,11 +100,6 @@ namespace UnityEngine
         public void SendMessage(string methodName, SendMessageOptions options)
         {
             gameObject.SendMessage(methodName, null, options);
-        }
-
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            gameObject.BroadcastMessage(methodName, value, options);
         }
 
         // Object became active in the scene: Awake once, then OnEnable when enabled.

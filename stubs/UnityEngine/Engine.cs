@@ -56,6 +56,7 @@ namespace UnityEngine
             invokes.Clear();
             destroyQueue.Clear();
             time = unscaledTime = 0;
+            FrameTime = 0.02f;
             Time.Reset();
             Resources.ClearCache();
             SceneManagement.SceneManager.Reset();
@@ -200,12 +201,12 @@ namespace UnityEngine
                 invokes.RemoveAll(p => p.owner == mb);
         }
 
-        static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+        static readonly Dictionary<(Type, string, bool), MethodInfo> methods = new Dictionary<(Type, string, bool), MethodInfo>();
 
         // Finds a method by name on the runtime type or its bases, any access, taking 0 or 1 argument.
         internal static MethodInfo FindMethod(Type type, string name, bool withArg)
         {
-            string key = type.AssemblyQualifiedName + ":" + name + ":" + withArg;
+            var key = (type, name, withArg);
             MethodInfo m;
             if (methods.TryGetValue(key, out m))
                 return m;

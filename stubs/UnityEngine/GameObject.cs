@@ -201,15 +201,6 @@ namespace UnityEngine
             return null;
         }
 
-        public T[] GetComponentsInParent<T>(bool includeInactive = false)
-        {
-            var list = new List<T>();
-            for (var t = tr; t != null; t = t.parent)
-                if (includeInactive || t.gameObject.activeInHierarchy)
-                    list.AddRange(t.gameObject.GetComponents<T>());
-            return list.ToArray();
-        }
-
         public void SendMessage(string methodName)
         {
             SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
@@ -238,14 +229,6 @@ namespace UnityEngine
             }
             if (!found && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
-            foreach (var child in tr.children.ToArray())
-                if (child.gameObject.activeInHierarchy)
-                    child.gameObject.BroadcastMessage(methodName, value, options);
         }
 
         public static GameObject Find(string name)

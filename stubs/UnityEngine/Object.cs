@@ -223,7 +223,18 @@ namespace UnityEngine
             if (src is Transform)
                 return;
             foreach (var f in CopyableFields(src.GetType()))
-                f.SetValue(dst, Remap(f.GetValue(src), map));
+            {
+                var v = f.GetValue(src);
+                // Like Unity, collections it does not serialize (dictionaries, sets...) keep the clone's own.
+                if (v is IEnumerable && !(v is string) && !(v is Array) && !IsList(v))
+                    continue;
+                f.SetValue(dst, Remap(v, map));
+            }
+        }
+
+        static bool IsList(object v)
+        {
+            return v != null && v.GetType().IsGenericType && v.GetType().GetGenericTypeDefinition() == typeof(List<>);
         }
 
         static object Remap(object v, Dictionary<object, object> map)
@@ -238,10 +249,10 @@ namespace UnityEngine
                     na.SetValue(Remap(na.GetValue(i), map), i);
                 return na;
             }
-            if (v is IList list && v.GetType().IsGenericType && v.GetType().GetGenericTypeDefinition() == typeof(List<>))
+            if (IsList(v))
             {
                 var nl = (IList)Activator.CreateInstance(v.GetType());
-                foreach (var e in list)
+                foreach (var e in (IList)v)
                     nl.Add(Remap(e, map));
                 return nl;
             }

@@ -202,8 +202,6 @@ namespace UnityEngine
                     return new Vector2(Get(0), Get(1));
                 if (target == typeof(Vector3))
                     return new Vector3(Get(0), Get(1), Get(2));
-                if (target == typeof(Vector4))
-                    return new Vector4(Get(0), Get(1), Get(2), Get(3));
                 if (target == typeof(Color))
                     return new Color(Get(0), Get(1), Get(2), f.Length > 3 ? f[3] : 1f);
                 if (target == typeof(Quaternion))

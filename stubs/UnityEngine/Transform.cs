@@ -47,11 +47,6 @@ namespace UnityEngine
             set { localRotation = Quaternion.Euler(value); }
         }
 
-        public Vector3 lossyScale
-        {
-            get { return parentTr == null ? localScale : Vector3.Scale(parentTr.lossyScale, localScale); }
-        }
-
         public Vector3 right
         {
             get { return rotation * Vector3.right; }
@@ -138,37 +133,6 @@ namespace UnityEngine
                 c.SetParent(null, true);
         }
 
-        public bool IsChildOf(Transform p)
-        {
-            for (var t = this; t != null; t = t.parentTr)
-                if (t == p)
-                    return true;
-            return false;
-        }
-
-        public int GetSiblingIndex()
-        {
-            return parentTr == null ? 0 : parentTr.children.IndexOf(this);
-        }
-
-        public void SetSiblingIndex(int index)
-        {
-            if (parentTr == null)
-                return;
-            parentTr.children.Remove(this);
-            parentTr.children.Insert(Mathf.Clamp(index, 0, parentTr.children.Count), this);
-        }
-
-        public void SetAsFirstSibling()
-        {
-            SetSiblingIndex(0);
-        }
-
-        public void SetAsLastSibling()
-        {
-            SetSiblingIndex(int.MaxValue);
-        }
-
         public void Translate(Vector3 translation)
         {
             Translate(translation, Space.Self);
@@ -205,16 +169,6 @@ namespace UnityEngine
                 localRotation = localRotation * q;
             else
                 rotation = q * rotation;
-        }
-
-        public Vector3 TransformPoint(Vector3 p)
-        {
-            return position + p;
-        }
-
-        public Vector3 InverseTransformPoint(Vector3 p)
-        {
-            return p - position;
         }
 
         public IEnumerator GetEnumerator()
