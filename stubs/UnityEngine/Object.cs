@@ -226,7 +226,7 @@ namespace UnityEngine
             {
                 var v = f.GetValue(src);
                 // Like Unity, collections it does not serialize (dictionaries, sets...) keep the clone's own.
-                if (v is IEnumerable && !(v is string) && !(v is Array) && !IsList(v))
+                if (v is IEnumerable && !(v is Object) && !(v is string) && !(v is Array) && !IsList(v))
                     continue;
                 f.SetValue(dst, Remap(v, map));
             }

@@ -144,7 +144,7 @@ namespace UnityEngine
             return go;
         }
 
-        static void SetMember(Component c, string member, JToken value, GameObject root, string view)
+        static void SetMember(object c, string member, JToken value, GameObject root, string view)
         {
             for (var t = c.GetType(); t != null; t = t.BaseType)
             {
@@ -220,6 +220,14 @@ namespace UnityEngine
                         l.Add(Convert(x, target.GetGenericArguments()[0], root, view));
                     return l;
                 }
+            }
+            // a JSON object for a class-typed field / element: a new instance whose fields follow the same rules
+            if (v is JObject o && target.IsClass && !typeof(Object).IsAssignableFrom(target))
+            {
+                var inst = Activator.CreateInstance(target, true);
+                foreach (var p in o.Properties())
+                    SetMember(inst, p.Name, p.Value, root, view);
+                return inst;
             }
             return v.ToObject(target);
         }
