@@ -52,5 +52,6 @@ public abstract class MatchPanelUI : MenuBase
 	protected void stopCountDown()
 	{
 		this.StopAllCoroutines ();
+		this.GetComponentInChildren<RaceStartCountDown>().DisableCount();
 	}
 }

@@ -28,10 +28,8 @@ public class PVPPrepareMenu : MatchPanelUI
         startCountDown(startTime, onFinished);
     }
 
-    // the panel's stopCountDown stops only the panel's own coroutines; the count runs on the RaceStartCountDown child
     public void StopCountDown()
     {
         stopCountDown();
-        GetComponentInChildren<RaceStartCountDown>().DisableCount();
     }
 }
