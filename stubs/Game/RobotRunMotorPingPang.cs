@@ -1,24 +1,12 @@
-// Stand-in for the game's RobotRunMotorPingPang: a robot's motor that jumps what blocks it, unless that is disabled for a while.
+// Stand-in for the game's RobotRunMotorPingPang: a robot's back-and-forth motor, whose climbing can be disabled for a while.
 using UnityEngine;
 
 public class RobotRunMotorPingPang : SparkBehaviour
 {
-    private float disabledUntil;
-    private Vector3 lastPos;
+    public float disabledUntil;
 
     public void DisableAutoClimb(float time)
     {
         disabledUntil = Time.time + time;
-    }
-
-    void FixedUpdate()
-    {
-        var hero = GetComponent<Hero>();
-        if (hero != null && Time.time >= disabledUntil && hero.RunStatus == HeroRunStatus.Run
-            && (cachedTransform.position - lastPos).magnitude < 0.01f)
-        {
-            hero.doJump();
-        }
-        lastPos = cachedTransform.position;
     }
 }
