@@ -111,7 +111,7 @@ public class ActivityMenuLogic : URMenuBase, IWaitEvent
     #region red
     private void UpdateRed()
     {
-        if (WeekRewardConfig.Instance.CanCheck())
+        if (!WeekRewardConfig.Instance.CanCheck())
             MissCountList[0].gameObject.SetActive(false);
         else
             MissCountList[0].text ="1";

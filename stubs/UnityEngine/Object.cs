@@ -256,6 +256,15 @@ namespace UnityEngine
                     nl.Add(Remap(e, map));
                 return nl;
             }
+            // Like Unity, a [Serializable] class of the game/plug-ins is copied by value, its references remapped.
+            var t = v == null ? null : v.GetType();
+            if (t != null && t.IsClass && !(v is Object) && t.Assembly != typeof(object).Assembly && t.IsDefined(typeof(SerializableAttribute), false))
+            {
+                var nv = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(t);
+                foreach (var f in CopyableFields(t))
+                    f.SetValue(nv, Remap(f.GetValue(v), map));
+                return nv;
+            }
             return v;
         }
     }
