@@ -8,6 +8,7 @@ public static class URExtensions
     private static URMenuBase pop(UIManager ui, string menuName, string msg)
     {
         URMenuBase menu = ui.popMenu<URMenuBase>(menuName, true);
+        Debug.Log(menuName + ": " + msg);
         GameObject txt = menu.cachedGameObject.FindDescendant("txt");
         if (txt != null)
         {
