@@ -20,7 +20,8 @@ public class RankMenuItemLogic : MonoBehaviour
     public void Init(PVPGroupPlayerInfo info, int rankType, int index, int selfRank, Action<string> onBtnClicked)
     {
         _onBtnClicked = onBtnClicked;
-        rankLabel.text = (index >= 0 ? index + 1 : selfRank).ToString();
+        // the self row's place is 0-based like the rows' index; 9999999 = not ranked
+        rankLabel.text = (index >= 0 ? index + 1 : selfRank < 9999999 ? selfRank + 1 : selfRank).ToString();
         nameLabel.text = info.name;
         valueLabel.text = GetValue(info, rankType).ToString();
         btnDelete.SetActive(onBtnClicked != null);

@@ -111,19 +111,31 @@ public static class GameServer
         for (int i = 0; i < times; i++)
         {
             var loot = Loot[Rng.Next(Loot.Count)];
-            var got = rewards.FirstOrDefault(r => r.id == loot.id);
-            if (got == null)
-                rewards.Add(new BagItem { id = loot.id, quantity = loot.quantity });
-            else
-                got.quantity += loot.quantity;
+            Add(rewards, loot.id, loot.quantity);
         }
         return rewards;
     }
 
-    // the result carries the user's new totals; the cost is listed in Rewards as a negative quantity
-    static RewardResult Reward(UserData user, List<BagItem> rewards, int diamond)
+    // one entry per item id
+    static void Add(List<BagItem> rewards, int id, int quantity)
     {
-        var r = new RewardResult { Success = true, Gold = user.gold, Diamond = diamond, Energy = user.energy, Stamia = user.hp };
+        var got = rewards.FirstOrDefault(r => r.id == id);
+        if (got == null)
+            rewards.Add(new BagItem { id = id, quantity = quantity });
+        else
+            got.quantity += quantity;
+    }
+
+    static int Sum(List<BagItem> rewards, int id)
+    {
+        return rewards.Where(r => r.id == id).Sum(r => r.quantity);
+    }
+
+    // the result carries the user's new totals; the cost is listed in Rewards as a negative quantity
+    static RewardResult Reward(UserData user, List<BagItem> rewards)
+    {
+        var r = new RewardResult { Success = true, Gold = user.gold + Sum(rewards, BagItem.GOLD), Diamond = user.diamond + Sum(rewards, BagItem.DIAMOND),
+            Energy = user.energy + Sum(rewards, BagItem.ENERGY), Stamia = user.hp + Sum(rewards, BagItem.HP) };
         r.Rewards = rewards;
         r.Equips = new List<EquipData>();
         return r;
@@ -138,7 +150,7 @@ public static class GameServer
     {
         if (ItemNum(user, BagItem.TOKEN) < TOKEN_LOTTERY_COST)
             return Refuse("徽章不足");
-        return Reward(user, Draw(1), user.diamond);
+        return Reward(user, Draw(1));
     }
 
     public static RewardResult TreasureBox(UserData user, bool isContinuous)
@@ -146,15 +158,15 @@ public static class GameServer
         if (!isContinuous && ItemNum(user, BagItem.OPEN_TREASURE_BOX) > 0)
         {
             var byTicket = Draw(1);
-            byTicket.Add(new BagItem { id = BagItem.OPEN_TREASURE_BOX, quantity = -1 });
-            return Reward(user, byTicket, user.diamond);
+            Add(byTicket, BagItem.OPEN_TREASURE_BOX, -1);
+            return Reward(user, byTicket);
         }
         int price = isContinuous ? BOX_TEN_COST : BOX_ONCE_COST;
         if (user.diamond < price)
             return Refuse("钻石不足");
         var rewards = Draw(isContinuous ? 10 : 1);
-        rewards.Add(new BagItem { id = BagItem.DIAMOND, quantity = -price });
-        return Reward(user, rewards, user.diamond - price);
+        Add(rewards, BagItem.DIAMOND, -price);
+        return Reward(user, rewards);
     }
 
     public static CommonResult UseCDKey(string cdk)

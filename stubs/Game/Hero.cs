@@ -276,13 +276,14 @@ public class Hero : SparkBehaviour
         return true;
     }
 
-    // the buffs of the hero's level: BuffPropertyConfig rows with lv <= level
+    // the buffs of the hero's level: BuffPropertyConfig rows with lv <= level that apply to this hero (an AI is its AIView)
     public object GetCfgBuffData(int level)
     {
+        int heroCfgId = this is AI ? (int)((AI)this).AIView : URunWebAPI.Models.UserData.Instance.currentHeroCfg;
         var buffs = new List<BuffProperty>();
         foreach (var buff in BuffPropertyConfig.Instance.Values)
         {
-            if (buff.lv <= level && BattleBuffBase.Effect2Comp.ContainsKey(buff.effect))
+            if (buff.lv <= level && buff.IsBuffActive(heroCfgId) && BattleBuffBase.Effect2Comp.ContainsKey(buff.effect))
             {
                 buffs.Add(buff);
             }
@@ -354,11 +355,13 @@ public class Hero : SparkBehaviour
     public void hitByRocket(float time)
     {
         KnockDown(time, "RocketHit");
+        SparkNotification.Instance.Post(EFFECT_ADD, EFFECT_ADD, new DebuffEffectData { owner = this, debuffType = 1 });
     }
 
     public void hitByLightening()
     {
         KnockDown(1f, "LighteningHit");
+        SparkNotification.Instance.Post(EFFECT_ADD, EFFECT_ADD, new DebuffEffectData { owner = this, debuffType = 2 });
     }
 
     // the hero stops and plays the animation, then gets up after time

@@ -9,6 +9,22 @@ public class LobbyClientListener : MonoBehaviour
     public static string levelName;
 
     public Action onAllPlayerJoinRoom;
-    public Action<AccountWaitInfo[]> onRoomPlayerChange;
+    private Action<AccountWaitInfo[]> roomPlayerChange;
+
+    // the room's players become the battle's PVP infos before the menu hears of them
+    public Action<AccountWaitInfo[]> onRoomPlayerChange
+    {
+        get
+        {
+            return infos =>
+            {
+                SparkSingleton<ClientBattleManager>.Instance.SetPVPHeroInfo(infos);
+                if (roomPlayerChange != null)
+                    roomPlayerChange(infos);
+            };
+        }
+        set { roomPlayerChange = value; }
+    }
+
     public Action<IPEndPoint, uint> onStartMatch;
 }

@@ -51,6 +51,7 @@ public class RMDEMO_Client : SparkSingleton<RMDEMO_Client>
 
     public void DisConnect()
     {
+        uLink.Network.CloseConnection(serverPlayer, true);
         var client = GetComponent<SparkClient>();
         if (client != null)
             Destroy(client);

@@ -28,9 +28,12 @@ namespace uLink
 
         public static BitStream approvalData { get; private set; }
 
+        // the real clock when the process started, moved on by the engine's frames (so Engine.Step runs as real time)
+        private static readonly ulong startMillis = (ulong)(Stopwatch.GetTimestamp() / (Stopwatch.Frequency / 1000.0));
+
         public static ulong timeInMillis
         {
-            get { return (ulong)(Stopwatch.GetTimestamp() / (Stopwatch.Frequency / 1000.0)); }
+            get { return startMillis + (ulong)System.Math.Round(UnityEngine.Engine.unscaledTime * 1000); }
         }
 
         public static NetworkConnectionError InitializeServer(int maximumConnections, int listenPort)
@@ -104,6 +107,13 @@ namespace uLink
         // closes this process's client connection (its only client) and its server
         public static void Disconnect()
         {
+            CloseConnection(player, true);
+            serverPort = -1;
+        }
+
+        // closes the connection between the server and its client (the loopback's only one), from either side
+        public static void CloseConnection(NetworkPlayer target, bool sendDisconnectionNotification)
+        {
             if (clientConnected)
             {
                 Dispatch.Message("uLink_OnPlayerDisconnected", true, clientPlayer.Value);
@@ -111,7 +121,6 @@ namespace uLink
             }
             clientConnected = false;
             clientPlayer = null;
-            serverPort = -1;
         }
 
         public static int GetAveragePing(NetworkPlayer target)

@@ -1,4 +1,5 @@
-// Stand-in for uLink's NetworkView: RPCs to the [RPC] methods of the same object, run as the receiving side.
+// Stand-in for uLink's NetworkView: RPCs to the [RPC] methods of the same object, run as the receiving side on a later frame.
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -41,7 +42,14 @@ namespace uLink
                 UnityEngine.Debug.LogError("RPC " + rpcName + " not sent: " + name + " has no viewID");
                 return;
             }
-            Dispatch.RPC(gameObject, rpcName, args ?? new object[0], new NetworkMessageInfo(Network.player, this), asServer);
+            StartCoroutine(Deliver(rpcName, args ?? new object[0], new NetworkMessageInfo(Network.player, this), asServer));
+        }
+
+        // a network never delivers in the instant of sending: the call arrives on the next frame
+        private IEnumerator Deliver(string rpcName, object[] args, NetworkMessageInfo info, bool asServer)
+        {
+            yield return null;
+            Dispatch.RPC(gameObject, rpcName, args, info, asServer);
         }
     }
 }

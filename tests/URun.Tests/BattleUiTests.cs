@@ -105,7 +105,11 @@ public class BattleUiTests
     [Fact]
     public void J16_FinishMenu_returns_to_main_menu_and_disconnects()
     {
-        uLink.Network.InitializeServer(4, 7100);
+        var server = new GameObject("Server").AddComponent<SparkServer>();
+        Spark.SparkLog.EnableLog = true;   // SparkServer.Awake turns it off
+        var left = new List<int>();
+        server.PlayerDisconnectHandler = p => left.Add(p.id);
+        server.createServer(7100, 4);
         RMDEMO_Client.Instance.ConnectServer(new IPEndPoint(IPAddress.Loopback, 7100), "", HeroView.HeroFire, 1);
         UI.popMenu<BattleMenuLogic>("BattleMenu");
         var menu = UI.popMenu<RMDEMO_finishMenuLogic>("RMDEMO_finishMenu");
@@ -118,6 +122,7 @@ public class BattleUiTests
         Assert.NotNull(UI.getMenu<MainMenuLogic3>());
         Assert.Equal("Client_Empty", SceneManager.GetActiveScene().name);
         Assert.Null(RMDEMO_Client.Instance.GetComponent<SparkClient>());
+        Assert.Single(left);   // the server heard the client leave
     }
 
     [Fact]

@@ -86,6 +86,13 @@ public class HeroTests
         Assert.Equal(2f, attr.propBattleReduceTime);
         Assert.Equal(0.1f, attr.critical[0], 3);
         Assert.Equal(0.5f, attr.critical[1], 3);
+
+        // from the table: a level-2 HeroFire (a girl) gets the +5% and +8% rows, not the male-only or Thunder-only ones
+        var ai = Racer<AI>("A");
+        ai.HeroLevel = 2;
+        ai.InitAIAttr(new OneBattleRation { attackRatio = 1 });
+        Assert.Equal(0.13f, ai.heroAttr.hitValueAdd[0], 3);
+        Assert.Equal(new[] { false, true, false }, new Component[] { ai.GetComponent<Buff2>(), ai.GetComponent<Buff3>(), ai.GetComponent<Buff4>() }.Select(b => b != null));
     }
 
     [Fact]
@@ -116,8 +123,10 @@ public class HeroTests
         Engine.Frame();
         Assert.Equal(8f, Vx(player), 3);
 
+        player.hitByLightening();
+        Assert.Equal(0f, player.heroAttr.attackValueAdd[0], 3);
         for (int i = 0; i < 4; i++)
-            SparkNotification.Instance.Post(Hero.EFFECT_ADD, Hero.EFFECT_ADD, new DebuffEffectData { owner = player, debuffType = 1 });
+            player.hitByRocket(1f);
         Assert.Equal(0.3f, player.heroAttr.attackValueAdd[0], 3);
         Engine.Step(5.1f);
         Assert.Equal(0f, player.heroAttr.attackValueAdd[0], 3);

@@ -99,10 +99,11 @@ public class LevelTests
         new GameObject(a2.name).transform.parent = menu.pads;
         SparkSingleton<MiniCameraManager>.Instance.request(a2, 1);
         var cam = a2.GetComponentInChildren<Camera>();
+        var view = a2.transform.Find("ViewHolder");
         var destroy = Trig<TrigDestroyAI>(); destroy.AIs = new List<Hero> { a2 };
         Enter(destroy, player);
         Engine.Frame();
-        Assert.True(a2 == null);
+        Assert.True(a2 == null && view == null);
         Assert.False(cam == null);
         Assert.Null(menu.pads.Find("HeroWater"));
 

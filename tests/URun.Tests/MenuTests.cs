@@ -101,35 +101,46 @@ public class MenuTests
     public void J08_TokenShop_lists_items_and_draws_for_500_tokens()
     {
         UserData.Instance.SetItemNum(BagItem.TOKEN, 600);
+        UserData.Instance.gold = 1000;
+        GameServer.Loot = Bag(BagItem.GOLD, 300);
         var menu = Pop<TokenShopMenuLogic>("TokenShopMenu");
         Engine.Step(0.1f);
         Assert.Equal("600", menu.tokenNum.text);
         Assert.Equal(new[] { "200", "400", "300", "1000", "500" }, menu.grid.GetComponentsInChildren<UIShowTokenCostItem>().Select(c => c.priceLabel.text));
         NGUIHost.Click(menu.gameObject.FindDescendant("btnLucky"));
         Engine.Step(1.5f);
-        var won = GameServer.Loot.First(l => l.id == Trophies().Single().itemID);
-        Assert.Equal(100 + (won.id == BagItem.TOKEN ? won.quantity : 0), UserData.Instance.GetItemNum(BagItem.TOKEN));
-        Assert.Equal(UserData.Instance.GetItemNum(BagItem.TOKEN).ToString(), menu.tokenNum.text);
+        Assert.Equal(BagItem.GOLD, Trophies().Single().itemID);
+        Assert.Equal(new[] { 100, 1300 }, new[] { UserData.Instance.GetItemNum(BagItem.TOKEN), UserData.Instance.gold });
+        Assert.Equal("100", menu.tokenNum.text);
     }
 
     [Fact]
     public void J09_TreasureGet_buys_once_with_a_ticket_and_ten_times_with_diamonds()
     {
         UserData.Instance.diamond = 500;
+        UserData.Instance.gold = 1000;
         UserData.Instance.SetItemNum(BagItem.OPEN_TREASURE_BOX, 1);
+        GameServer.Loot = Bag(BagItem.GOLD, 300);
         var box = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Client/UI720/TreasureGet")).GetComponent<TreasureGetLogic>();
         Engine.Frame();
         Assert.Equal("1", box.Once.FindChild("txt4").GetComponent<UILabel>().text);
         Assert.False(box.Once.FindChild("txt").activeSelf);
         NGUIHost.Click(box.Once);
         Engine.Step(0.1f);
-        Assert.Equal(new[] { 500, 0 }, new[] { UserData.Instance.diamond, UserData.Instance.GetItemNum(BagItem.OPEN_TREASURE_BOX) });
+        Assert.Equal(new[] { 500, 0, 1300 }, new[] { UserData.Instance.diamond, UserData.Instance.GetItemNum(BagItem.OPEN_TREASURE_BOX), UserData.Instance.gold });
         Assert.True(box.Once.FindChild("txt").activeSelf && !box.Once.FindChild("txt4").activeSelf);
         Assert.Single(Trophies());
         NGUIHost.Click(box.Tenth);
         Engine.Step(0.1f);
-        Assert.Equal(50, UserData.Instance.diamond);
+        Assert.Equal(new[] { 50, 4300 }, new[] { UserData.Instance.diamond, UserData.Instance.gold });
         Assert.DoesNotContain(Trophies(), t => t.itemID == BagItem.DIAMOND);
+
+        // a ticket draw that wins two tickets: one spent, two won
+        GameServer.Loot = Bag(BagItem.OPEN_TREASURE_BOX, 2);
+        UserData.Instance.SetItemNum(BagItem.OPEN_TREASURE_BOX, 1);
+        NGUIHost.Click(box.Once);
+        Engine.Step(0.1f);
+        Assert.Equal(2, UserData.Instance.GetItemNum(BagItem.OPEN_TREASURE_BOX));
     }
 
     static List<BagItem> Bag(params int[] idQty)
@@ -207,7 +218,7 @@ public class MenuTests
         Assert.Equal(new[] { "追风少年55", "飞毛腿30", "小旋风12", "夜行侠8", "跑者0" }, rows());
         NGUIHost.Click(menu.TabBtns[1].gameObject);
         Assert.Equal(new[] { "小旋风300", "跑者250", "夜行侠210", "飞毛腿120", "追风少年80" }, rows());
-        Assert.Equal("跑者250", menu.SelfItem.nameLabel.text + menu.SelfItem.valueLabel.text);
+        Assert.Equal("2跑者250", menu.SelfItem.rankLabel.text + menu.SelfItem.nameLabel.text + menu.SelfItem.valueLabel.text);
         NGUIHost.Click(menu.gameObject.FindDescendant("btnShowFriend"));
         Assert.Equal(new[] { "小旋风300", "跑者250", "夜行侠210" }, rows());
         NGUIHost.Click(menu.TabBtns[2].gameObject);
@@ -255,6 +266,8 @@ public class MenuTests
         Assert.Equal(new[] { "3", "1", "2", "4" }, new[] { eye.transform }.Concat(menu.eightPoint.Skip(1)).Select(p => p.GetComponentInChildren<UI2DSprite>().sprite2D.name));
         Assert.Equal("100%", menu.itemInfos[0].percentLabel.text);
         Assert.Equal(1f, RMDEMO_Client.Instance.loadProgress);
+        RMDEMO_Client.Instance.onPlayerProgress(1003, 0.4f);
+        Assert.Equal("40%", menu.itemInfos[2].percentLabel.text);
     }
 
     [Fact]

@@ -111,25 +111,32 @@ public class NetworkTests : IDisposable
         ai.startRun();
         Assert.Equal(HeroRunStatus.Run, ai.RunStatus);
         Assert.Equal("run", anim.GetCurrentStateName(0));
+        Engine.Frame();
         Assert.Equal(new[] { "startRun False" }, probe.Got);
     }
 
     [Fact]
-    public void J43_PositionBroadcaster_sends_every_interval_and_SmoothPositionSync_moves_the_target()
+    public void J43_PositionBroadcaster_sends_every_interval_and_SmoothPositionSync_trails_the_hero_by_its_delay()
     {
         uLink.Network.InitializeServer(4, 7400);
         var hero = Net("Hero");
         hero.transform.position = new Vector3(3, 4, 0);
-        hero.AddComponent<Rigidbody2D>();
+        hero.AddComponent<Rigidbody2D>().velocity = new Vector2(10, 0);
         var probe = hero.AddComponent<Probe>();
         var ghost = new GameObject("Ghost");
         bool? predicted = null;
         hero.AddComponent<SmoothPositionSync>().init(ghost.transform, ghost.AddComponent<Rigidbody2D>(), p => predicted = p);
         hero.AddComponent<PositionBroadcaster>();
-        Engine.Step(0.5f);
-        Assert.Equal(new Vector3(3, 4, 0), ghost.transform.position);
+        Engine.Step(0.04f);
+        // the first sample (sent at 0.02 s) arrives a frame later and snaps into place
+        Assert.Equal(3.2f, ghost.transform.position.x, 3);
         Assert.True(predicted);
-        Assert.Equal(5, probe.Got.Count);
+        SmoothPositionSync.clientDelayTime = 150;
+        Engine.Step(0.96f);
+        Assert.Equal(10, probe.Got.Count);
+        // every later sample is buffered and played back 150 ms late
+        Assert.Equal(hero.transform.position.x - 1.5f, ghost.transform.position.x, 2);
+        Assert.True(ghost.GetComponent<Rigidbody2D>().velocity == new Vector2(10, 0));
     }
 
     [Fact]
@@ -142,6 +149,7 @@ public class NetworkTests : IDisposable
         caster.SetAnimationBool("Hero1", mine, "Fly", true);
         Assert.Equal("Jump", mine.GetCurrentStateName(0));
         Assert.True(mine.GetBool("Fly"));
+        Engine.Step(0.04f);   // client -> server -> client: a frame each way
         Assert.Equal("Jump", remote.GetCurrentStateName(0));
         Assert.True(remote.GetBool("Fly"));
         Assert.Equal(new[] { "Jump" }, synced);
@@ -238,11 +246,13 @@ public class NetworkTests : IDisposable
         uLink.Network.InitializeServer(4, 7700);
         Assert.True(SparkNetwork.isServer);
         view.serverCallRPC("Ping", RPCMode.Others, 4);
+        Assert.Empty(probe.Got);
+        Engine.Frame();
         Assert.Equal(new[] { "ping 1 True", "ping 2 True", "ping 3 True", "ping 4 False" }, probe.Got);
         ulong before = uLink.Network.timeInMillis;
-        Thread.Sleep(30);
+        Engine.Step(0.04f);
         ulong now = SparkNetwork.networkTimeInMillis;
-        Assert.InRange(now, before + 30, uLink.Network.timeInMillis);
+        Assert.Equal(before + 40, now);
         Assert.InRange(SparkNetwork.fixedNetworkTimeInMillis, now, uLink.Network.timeInMillis);
     }
 

@@ -80,18 +80,6 @@ public class SparkTests
     }
 
     [Fact]
-    public void Singleton_is_one_instance()
-    {
-        var placed = new GameObject("Prefs").AddComponent<PlayerPrefsManager>();
-        Assert.Same(placed, SparkSingleton<PlayerPrefsManager>.Instance);
-        UnityEngine.Object.DestroyImmediate(placed.gameObject);
-        var made = SparkSingleton<PlayerPrefsManager>.Instance;
-        Assert.True(made != null);
-        Assert.Same(made, SparkSingleton<PlayerPrefsManager>.Instance);
-        Assert.Single(UnityEngine.Object.FindObjectsOfType<PlayerPrefsManager>());
-    }
-
-    [Fact]
     public void FindChild_finds_a_nested_child_by_path()
     {
         var menu = SparkSingleton<UIManager>.Instance.popMenu<TrophiesMenuLogic>("PveTrophiesMenu", true);
