@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using UnityEngine;
+using uLobby;
 using URunWebAPI.GameConfig;
 using URunWebAPI.Models;
 
@@ -57,6 +59,26 @@ public static class Program
         // the game saves the player's settings under the data folder
         UserConfig.Instance.localSave();
         Console.WriteLine("prefs: " + string.Join(", ", Directory.GetFiles(Engine.DataPath).Select(Path.GetFileName)));
+
+        // the dedicated game server, as the server build starts it: it listens and registers with the lobby
+        int gamePort = Setting("URUN_GAME_PORT", 7000), lobbyPort = Setting("URUN_LOBBY_PORT", 7001);
+        LobbyHost.ListenPort = lobbyPort;
+        var server = new GameObject("SparkServer").AddComponent<SparkServer>();
+        server.createServer(gamePort, 10);
+        server.connectToLobby(ServerManager.Instance.SERVER_HOST, lobbyPort);
+        foreach (var s in LobbyHost.Servers)
+            Console.WriteLine("lobby: " + s.type + " server " + s.host + ":" + s.port + ", level " + s.level + ", " + s.maxPlayers + " players");
+
+        // a client joins it as the matching menu does
+        RMDEMO_Client.Instance.onConnectToServer = (infos, progress) => Console.WriteLine("client: connected to the game server");
+        RMDEMO_Client.Instance.ConnectServer(new IPEndPoint(IPAddress.Parse(ServerManager.Instance.SERVER_HOST), gamePort), "", HeroView.HeroFire, 1);
+    }
+
+    // a number from the environment, else the default
+    static int Setting(string name, int fallback)
+    {
+        int value;
+        return int.TryParse(Environment.GetEnvironmentVariable(name), out value) ? value : fallback;
     }
 
     // a hero body: rigid body, collider, tagged "Player" like the game's racers
