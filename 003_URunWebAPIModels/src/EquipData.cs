@@ -3,15 +3,15 @@ using ProtoBuf;
 
 namespace URunWebAPI.Models {
     public partial class EquipData {
-        [ProtoMember(1)]
+        [ProtoMember(12)]
         public int EquipConfig { get; set; }
-        [ProtoMember(2)]
+        [ProtoMember(13)]
         public bool IsLocked { get; set; }
-        [ProtoMember(3)]
+        [ProtoMember(14)]
         public int Level { get; set; }
-        [ProtoMember(4)]
+        [ProtoMember(15)]
         public int Star { get; set; }
-        [ProtoMember(5)]
+        [ProtoMember(16)]
         public List<EquipEnchantCombo> Combos { get; set; }
     }
 

@@ -10,8 +10,8 @@ namespace URunWebAPI.Models {
     }
 
     [ProtoContract]
-    [ProtoInclude(3, typeof(HeroData))]
-    [ProtoInclude(4, typeof(PetData))]
+    [ProtoInclude(11, typeof(HeroData))]
+    [ProtoInclude(12, typeof(PetData))]
     public class MateData {
         [ProtoMember(1)]
         public int ConfigId { get; set; }

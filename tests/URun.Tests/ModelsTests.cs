@@ -76,6 +76,17 @@ public class ModelsTests
         AssertSame(user, back, "UserData");
         Assert.Equal(9, back.CurrentHero.level);
         Assert.Equal((byte)0x15, back.weekCheckData.weekCheckStr);
+
+        // the runtime model reads the same contracts, heroes and pets through their MateData base
+        using (var stream = new MemoryStream())
+        {
+            ProtoBuf.Serializer.Serialize(stream, user);
+            stream.Position = 0;
+            var read = ProtoBuf.Serializer.Deserialize<UserData>(stream);
+            AssertSame(user.Heroes, read.Heroes, "Heroes");
+            AssertSame(user.Pets, read.Pets, "Pets");
+            AssertSame(user.Equips, read.Equips, "Equips");
+        }
     }
 
     [Fact]
