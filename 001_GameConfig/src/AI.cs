@@ -160,7 +160,6 @@ public class AI : Hero
 			uniquePropId = -1;
 		} else {
 			uniquePropId = oneHeroData.uniquePropId;
-			heroid = 199;
 		}
 		
 		int[] propId=InitBattleProp();
@@ -214,7 +213,7 @@ public class AI : Hero
 			int index = (int)battleProp[i].propId % 1000 / 10 - 1;
 			if (index < 0 || index > propId.Length - 1) {
 				Spark.SparkLog.LogError ("battlePropId:" + battleProp[i].propId + " is config err! index=" + index);
-				break;
+				continue;
 			}
 			
 			if (battleProp[i].level < 1) {

@@ -427,7 +427,7 @@ public class ActivityMenuLogic2 : URMenuBase, IPopupMenu, IWaitEvent
         {
             foreach (var c in cdk)
             {
-                if (c < '0' || c > 'z')
+                if (!(c >= '0' && c <= '9' || c >= 'a' && c <= 'z' || c >= 'A' && c <= 'Z'))
                     return false;
             }
         }

@@ -16,6 +16,7 @@ public class BattlePanelTextFollow : WidgetFollowTarget
             Target = obj.transform;
             transform.GetChild(0).gameObject.SetActive(true);
             transform.GetChild(0).GetComponent<UILabel>().text = message;
+            CancelInvoke("UnDisPlayLable");
             Invoke("UnDisPlayLable", 1.5f);
         }
     }

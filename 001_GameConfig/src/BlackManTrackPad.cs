@@ -32,7 +32,7 @@ public class BlackManTrackPad : SparkBehaviour
 			isChange = true;
 			return;
 		}
-		if (isChange) {
+		if (isChange || (blackPoint.x < 0) != (gameObject.transform.parent == holder[0])) {
 
 			gameObject.transform.localScale = Vector3.one;
 			if(blackPoint.x < 0){

@@ -387,6 +387,8 @@ public class ShopMenuLogic : URMenuBase
 
 
             Debug.Log("pos" + item.transform.localPosition);
+            scrollView.GetComponent<CheckScrollArrow>().firstItem = item.transform;
+            scrollView.GetComponent<CheckScrollArrow>().lastItem = item.transform;
 
             offset += itemGrid.cellWidth;
         }
@@ -422,7 +424,7 @@ public class ShopMenuLogic : URMenuBase
             item.transform.localScale = Vector3.one;
             item.transform.localPosition = Vector3.zero + new Vector3(offset, 0f, 0f);
 
-            if (i == 0)
+            if (i == 0 && itemCfg == null)
                 scrollView.GetComponent<CheckScrollArrow>().firstItem = item.transform;
 
 

@@ -49,9 +49,9 @@ public class SparkBehaviour : uLink.MonoBehaviour
         Destroy(cachedGameObject);
     }
 
-    // Invoke("DestroyNetworkObject", t): the network object goes with its game object.
+    // Invoke("DestroyNetworkObject", t): the network object goes on every peer.
     public void DestroyNetworkObject()
     {
-        Destroy(cachedGameObject);
+        uLink.Network.Destroy(cachedGameObject);
     }
 }

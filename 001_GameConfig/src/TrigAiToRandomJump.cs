@@ -32,7 +32,7 @@ public class TrigAiToRandomJump : SparkBehaviour
         }
 
         var f = GetJumpRandom(ai.AITag);
-        if (f >= rnd.Next(100))
+        if (f > rnd.Next(100))
         {
             ai.doJump();
         }

@@ -40,6 +40,7 @@ public class TrigToAdjustAIPower : MonoBehaviour
             this.SetAiToNormal(this.colliderAI[i].ai);
         }
         this.enabled = false;
+        GetComponent<BoxCollider2D>().enabled = false;
     }
 
     public void Init(bool hardMode)

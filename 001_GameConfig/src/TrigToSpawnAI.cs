@@ -123,23 +123,23 @@ public class TrigSpawnBlackMan : TrigSpawnAI
         if (AIStartRun)
         {
             ai.startRun();
-            SparkSingleton<ClientBattleManager>.Instance.addHero(ai);
-            OneBattleRation oneBattleRation = new OneBattleRation { missile = 0, speed = 0f, staminaRatio = 1f };
-            if (ai is AI)
+        }
+        SparkSingleton<ClientBattleManager>.Instance.addHero(ai);
+        OneBattleRation oneBattleRation = new OneBattleRation { missile = 0, speed = 0f, staminaRatio = 1f };
+        if (ai is AI)
+        {
+            ((AI)ai).InitAIAttr(oneBattleRation);
+            if (((AI)ai).ShowOnRunProgBar)
             {
-                ((AI)ai).InitAIAttr(oneBattleRation);
-                if (((AI)ai).ShowOnRunProgBar)
-                {
-                    this.PostEvent(EvtType.OnShowRunSlider, ClientBattleManager.Evt2String[EvtType.OnShowRunSlider], ai);
-                    
-                }
+                this.PostEvent(EvtType.OnShowRunSlider, ClientBattleManager.Evt2String[EvtType.OnShowRunSlider], ai);
+                
             }
-            if (SparkSingleton<PlayerConfig>.Instance != null
-                && (SparkSingleton<PlayerConfig>.Instance.isBlackManMode))
-            {
-                // 黑人t的ai加入恐惧目标
-                SparkSingleton<ClientBattleManager>.Instance.AddHero2UserInfoForBalckMan(ai);
-            }
+        }
+        if (SparkSingleton<PlayerConfig>.Instance != null
+            && (SparkSingleton<PlayerConfig>.Instance.isBlackManMode))
+        {
+            // 黑人t的ai加入恐惧目标
+            SparkSingleton<ClientBattleManager>.Instance.AddHero2UserInfoForBalckMan(ai);
         }
     }
 }

@@ -54,13 +54,14 @@ public class TrophiesMenuLogic : URMenuBase,IWaitEvent
 	public void setTrophies (List<BagItem> items,List<EquipData> equips, int modeType)
 	{
 		List<GameObject> trophiesList = new List<GameObject>(){Congratulation};
+		int count = (equips != null ? equips.Count : 0) + (items != null ? items.Count : 0);
 
 		if (equips != null) {
 			for (int i = 0; i < equips.Count; i++) {
 				if (trophiesList.Count >= 11)
 					break;
 
-				GameObject equipGO = InitTrophy (equips.Count, null, equips [i] , modeType);
+				GameObject equipGO = InitTrophy (count, null, equips [i] , modeType);
 				trophiesList.Add (equipGO);
 			}
 		}
@@ -70,7 +71,7 @@ public class TrophiesMenuLogic : URMenuBase,IWaitEvent
 				if (trophiesList.Count >= 11)
 					break;
 
-				GameObject itemGO = InitTrophy (items.Count, items [i], null, modeType);
+				GameObject itemGO = InitTrophy (count, items [i], null, modeType);
 				trophiesList.Add (itemGO);
 			}
 		}

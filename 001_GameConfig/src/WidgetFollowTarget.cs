@@ -6,7 +6,8 @@ public class WidgetFollowTarget : SparkBehaviour
 {
     public Transform Target;
 
-    private bool shown;
+    // null until the first follow, which shows or hides the children as the target is
+    private bool? shown;
     private readonly List<GameObject> hiddenChildren = new List<GameObject>();
 
     public virtual void Start()
@@ -30,6 +31,7 @@ public class WidgetFollowTarget : SparkBehaviour
         {
             return;
         }
+        bool first = shown == null;
         shown = visible;
         if (visible)
         {
@@ -38,6 +40,11 @@ public class WidgetFollowTarget : SparkBehaviour
         else
         {
             onHide();
+            if (first)
+            {
+                // hidden from the start: the widget's own code shows them when it is given a target
+                hiddenChildren.Clear();
+            }
         }
     }
 

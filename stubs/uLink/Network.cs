@@ -139,6 +139,12 @@ namespace uLink
             return new NetworkViewID(++lastViewId);
         }
 
+        // the loopback's peers share the one object
+        public static void Destroy(UnityEngine.GameObject go)
+        {
+            UnityEngine.Object.Destroy(go);
+        }
+
         public static UnityEngine.GameObject Instantiate(UnityEngine.GameObject prefab, UnityEngine.Vector3 position, UnityEngine.Quaternion rotation, int group, params object[] initialData)
         {
             UnityEngine.GameObject go = UnityEngine.Object.Instantiate(prefab);

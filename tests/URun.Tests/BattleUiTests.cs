@@ -170,7 +170,7 @@ public class BattleUiTests
     {
         var robot = Obj("Robot", null, 7);
         var damage = Obj("Damage").AddComponent<BattlePanelTextFollow>();
-        var dmgLabel = Label("lbl", damage.transform, false);
+        var dmgLabel = Label("lbl", damage.transform);
         Engine.Frame();
         BattlePanelTextFollow.Instance.DisPlayLable(robot, "15");
         Assert.False(dmgLabel.gameObject.activeSelf);

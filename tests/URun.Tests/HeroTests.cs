@@ -306,7 +306,7 @@ public class HeroTests
         adjust.DisableAndResetAll();
         Engine.Frame();
         Assert.Equal(8f, Vx(ahead), 3);
-        Assert.False(adjust.enabled);
+        Assert.False(adjust.enabled || adjust.GetComponent<BoxCollider2D>().enabled);
     }
 
     [Fact]
@@ -452,7 +452,7 @@ public class HeroTests
 
         Assert.Equal(1000, Jumps(ai, "unlisted"));
         Assert.InRange(Jumps(ai, "half"), 440, 580);
-        Assert.InRange(Jumps(ai, "never"), 1, 30); // O10: f >= Next(100) leaves a 1 % chance
+        Assert.Equal(0, Jumps(ai, "never"));
         Assert.Equal(0, Jumps(follower, "unlisted"));
     }
 }

@@ -39,6 +39,11 @@ public class MenuTests
         Assert.True(menu.MissCountList[0].gameObject.activeSelf && menu.MissCountList[0].text == "1");
         NGUIHost.Click(menu.SwitchButton[1].gameObject);
         Assert.True(menu.ContentList[1].gameObject.activeSelf && !menu.PosterList[0].gameObject.activeSelf);
+
+        // today's reward is unclaimed; with the week check data not yet loaded there is nothing to check
+        Assert.True(URunWebAPI.GameConfig.WeekRewardConfig.getTodayCheckable());
+        UserData.Instance.weekCheckData = null;
+        Assert.False(URunWebAPI.GameConfig.WeekRewardConfig.getTodayCheckable());
     }
 
     static string Popup(string menu)
@@ -172,6 +177,13 @@ public class MenuTests
         Engine.Frame();
         Assert.True(menu.IsEventFinished(null));
         Assert.Null(SparkSingleton<UIManager>.Instance.getMenu<MiskResautOpenBox>());
+
+        // four equips and four items are laid out as eight, in two rows
+        var level = Pop<TrophiesMenuLogic>("PveTrophiesMenu");
+        level.setTrophies(Bag(10000, 500, 10001, 20, 10004, 50, 10008, 5),
+            Enumerable.Range(0, 4).Select(i => new EquipData { equip = 101 }).ToList(), 1);
+        Assert.Equal(new[] { 5, 3 }, new[] { level.TrophyGrid, level.TrophyGrid2 }.Select(g => g.GetComponentsInChildren<UIShowItemInfo>().Length));
+        Assert.False(level.itemBg.activeSelf);
     }
 
     static bool Open<T>() where T : MenuBase

@@ -131,6 +131,8 @@ namespace URunWebAPI.GameConfig
 				return false;
 			bool[] bits = new bool[daySpan]; 
 			WeekCheckData dataRef = UserData.Instance.weekCheckData;
+			if (dataRef == null)
+				return false;
 			for (int i = 0; i < daySpan; i++) {
 				bits [i] = ByteTools.GetBit (dataRef.weekCheckStr, i + 1);
 			}
