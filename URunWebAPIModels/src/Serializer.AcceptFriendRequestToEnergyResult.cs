@@ -10,726 +10,702 @@ public sealed partial class Serializer : global::ProtoBuf.Meta.TypeModel
 {
     private static readonly Dictionary<Type, int> knownTypes;
 
-    private static void Write(AcceptFriendRequest a, ProtoBuf.ProtoWriter b)
+    private static void Write(AcceptFriendRequest instance, ProtoBuf.ProtoWriter dest)
     {
-        if((object) a.GetType() != typeof(AcceptFriendRequest)) ThrowUnexpectedSubtype(typeof(AcceptFriendRequest), a.GetType());
+        if(instance.GetType() != typeof(AcceptFriendRequest)) ThrowUnexpectedSubtype(typeof(AcceptFriendRequest), instance.GetType());
         {
-            var x = a.friend;
+            var x = instance.friend;
             // optimized field format: UInt32
             if(x != default(uint))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteUInt32(x, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+                ProtoBuf.ProtoWriter.WriteUInt32(x, dest);
             }
 }
         {
-            var x = a.owner;
+            var x = instance.owner;
             // optimized field format: UInt32
             if(x != default(uint))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteUInt32(x, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+                ProtoBuf.ProtoWriter.WriteUInt32(x, dest);
             }
 }
     }
 
-    private static AcceptFriendRequest Read(AcceptFriendRequest a, ProtoBuf.ProtoReader b)
+    private static AcceptFriendRequest Read(AcceptFriendRequest instance, ProtoBuf.ProtoReader source)
     {
         int field;
-        while((field = b.ReadFieldHeader()) > 0) switch(field)
+        while((field = source.ReadFieldHeader()) > 0) switch(field)
         {
             case 1:
                 {
-                    if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new AcceptFriendRequest(), b);
-                    var x = (uint) b.ReadUInt32();
-                    a.friend = x;
+                    if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new AcceptFriendRequest(), source);
+                    instance.friend = source.ReadUInt32();
                 }
                 break;
             case 2:
                 {
-                    if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new AcceptFriendRequest(), b);
-                    var x = (uint) b.ReadUInt32();
-                    a.owner = x;
+                    if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new AcceptFriendRequest(), source);
+                    instance.owner = source.ReadUInt32();
                 }
                 break;
             default:
-                if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new AcceptFriendRequest(), b);
-                b.SkipField();
+                if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new AcceptFriendRequest(), source);
+                source.SkipField();
                 break;
         }
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new AcceptFriendRequest(), b);
-        return a;
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new AcceptFriendRequest(), source);
+        return instance;
     }
-  private static void Write(AddFriendRequest a, ProtoBuf.ProtoWriter b)
+  private static void Write(AddFriendRequest instance, ProtoBuf.ProtoWriter dest)
   {
-    if((object) a.GetType() != typeof(AddFriendRequest)) ThrowUnexpectedSubtype(typeof(AddFriendRequest), a.GetType());
+    if(instance.GetType() != typeof(AddFriendRequest)) ThrowUnexpectedSubtype(typeof(AddFriendRequest), instance.GetType());
     {
-      var x = a.id;
+      var x = instance.id;
       // optimized field format: Int32
       if(x != null)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32((int) x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32((int) x, dest);
       }
 }
     {
-      var x = a.Owner;
+      var x = instance.Owner;
       // optimized field format: UInt32
       if(x != default(uint))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteUInt32(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteUInt32(x, dest);
       }
 }
     {
-      var x = a.Friend;
+      var x = instance.Friend;
       // optimized field format: UInt32
       if(x != default(uint))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteUInt32(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteUInt32(x, dest);
       }
 }
   }
 
-  private static AddFriendRequest Read(AddFriendRequest a, ProtoBuf.ProtoReader b)
+  private static AddFriendRequest Read(AddFriendRequest instance, ProtoBuf.ProtoReader source)
   {
     int field;
-    while((field = b.ReadFieldHeader()) > 0) switch(field)
+    while((field = source.ReadFieldHeader()) > 0) switch(field)
     {
       case 1:
         {
-          if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new AddFriendRequest(), b);
-          var x = (int?) b.ReadInt32();
-          a.id = x;
+          if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new AddFriendRequest(), source);
+          instance.id = source.ReadInt32();
         }
         break;
       case 2:
         {
-          if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new AddFriendRequest(), b);
-          var x = (uint) b.ReadUInt32();
-          a.Owner = x;
+          if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new AddFriendRequest(), source);
+          instance.Owner = source.ReadUInt32();
         }
         break;
       case 3:
         {
-          if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new AddFriendRequest(), b);
-          var x = (uint) b.ReadUInt32();
-          a.Friend = x;
+          if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new AddFriendRequest(), source);
+          instance.Friend = source.ReadUInt32();
         }
         break;
       default:
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new AddFriendRequest(), b);
-        b.SkipField();
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new AddFriendRequest(), source);
+        source.SkipField();
         break;
     }
-    if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new AddFriendRequest(), b);
-    return a;
+    if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new AddFriendRequest(), source);
+    return instance;
   }
-  private static void Write(AllRewardResult a, ProtoBuf.ProtoWriter b)
+  private static void Write(AllRewardResult instance, ProtoBuf.ProtoWriter dest)
   {
-    if((object) a.GetType() != typeof(AllRewardResult)) ThrowUnexpectedSubtype(typeof(AllRewardResult), a.GetType());
+    if(instance.GetType() != typeof(AllRewardResult)) ThrowUnexpectedSubtype(typeof(AllRewardResult), instance.GetType());
   }
 
-  private static AllRewardResult Read(AllRewardResult a, ProtoBuf.ProtoReader b)
+  private static AllRewardResult Read(AllRewardResult instance, ProtoBuf.ProtoReader source)
   {
     int field;
-    while((field = b.ReadFieldHeader()) > 0) switch(field)
+    while((field = source.ReadFieldHeader()) > 0) switch(field)
     {
       default:
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new AllRewardResult(), b);
-        b.SkipField();
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new AllRewardResult(), source);
+        source.SkipField();
         break;
     }
-    if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new AllRewardResult(), b);
-    return a;
+    if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new AllRewardResult(), source);
+    return instance;
   }
-  private static void Write(ResourceResult a, ProtoBuf.ProtoWriter b)
+  private static void Write(ResourceResult instance, ProtoBuf.ProtoWriter dest)
   {
-    if(a is MistInfo)
+    if(instance is MistInfo)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.String, b);
-      var tok = ProtoBuf.ProtoWriter.StartSubItem(null, b);
-      Write((MistInfo) a, b);
-      ProtoBuf.ProtoWriter.EndSubItem(tok, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+      var tok = ProtoBuf.ProtoWriter.StartSubItem(null, dest);
+      Write((MistInfo) instance, dest);
+      ProtoBuf.ProtoWriter.EndSubItem(tok, dest);
     }
-    else if((object) a.GetType() != typeof(ResourceResult)) ThrowUnexpectedSubtype(typeof(ResourceResult), a.GetType());
+    else if(instance.GetType() != typeof(ResourceResult)) ThrowUnexpectedSubtype(typeof(ResourceResult), instance.GetType());
     {
-      var x = a.Gold;
+      var x = instance.Gold;
       // optimized field format: Int32
       if(x != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(x, dest);
       }
 }
     {
-      var x = a.Diamond;
+      var x = instance.Diamond;
       // optimized field format: Int32
       if(x != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(x, dest);
       }
 }
     {
-      var x = a.FailType;
+      var x = instance.FailType;
       // optimized field format: Int32
       if(x != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(x, dest);
       }
 }
   }
 
-  private static ResourceResult Read(ResourceResult a, ProtoBuf.ProtoReader b)
+  private static ResourceResult Read(ResourceResult instance, ProtoBuf.ProtoReader source)
   {
     int field;
-    while((field = b.ReadFieldHeader()) > 0) switch(field)
+    while((field = source.ReadFieldHeader()) > 0) switch(field)
     {
       case 1:
       {
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new ResourceResult(), b);
-        var x = (int) b.ReadInt32();
-        a.Gold = x;
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new ResourceResult(), source);
+        instance.Gold = source.ReadInt32();
       }
       break;
       case 2:
       {
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new ResourceResult(), b);
-        var x = (int) b.ReadInt32();
-        a.Diamond = x;
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new ResourceResult(), source);
+        instance.Diamond = source.ReadInt32();
       }
       break;
       case 3:
       {
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new ResourceResult(), b);
-        var x = (int) b.ReadInt32();
-        a.FailType = x;
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new ResourceResult(), source);
+        instance.FailType = source.ReadInt32();
       }
       break;
       case 4:
       {
-        if(a != null && !(a is MistInfo))
+        if(instance != null && !(instance is MistInfo))
         {
           var sub = new MistInfo();
-          ProtoBuf.ProtoReader.NoteObject(sub, b);
-          a = (ResourceResult)ProtoBuf.ProtoReader.Merge(b, a, sub);
+          ProtoBuf.ProtoReader.NoteObject(sub, source);
+          instance = (ResourceResult)ProtoBuf.ProtoReader.Merge(source, instance, sub);
         }
-        var tok = ProtoBuf.ProtoReader.StartSubItem(b);
-        var x = Read((MistInfo) a, b);
-        ProtoBuf.ProtoReader.EndSubItem(tok, b);
-        a = x;
+        var tok = ProtoBuf.ProtoReader.StartSubItem(source);
+        var x = Read((MistInfo) instance, source);
+        ProtoBuf.ProtoReader.EndSubItem(tok, source);
+        instance = x;
       }
       break;
       default:
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new ResourceResult(), b);
-        b.SkipField();
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new ResourceResult(), source);
+        source.SkipField();
         break;
     }
-    if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new ResourceResult(), b);
-    return a;
+    if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new ResourceResult(), source);
+    return instance;
   }
-  private static void Write(MistInfo a, ProtoBuf.ProtoWriter b)
+  private static void Write(MistInfo instance, ProtoBuf.ProtoWriter dest)
   {
-    if((object) a.GetType() != typeof(MistInfo)) ThrowUnexpectedSubtype(typeof(MistInfo), a.GetType());
+    if(instance.GetType() != typeof(MistInfo)) ThrowUnexpectedSubtype(typeof(MistInfo), instance.GetType());
     {
-      var x = a.tasks;
+      var x = instance.tasks;
       if(x != null)
       {
         foreach(var y in x)
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-          ProtoBuf.ProtoWriter.WriteInt32(y, b);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+          ProtoBuf.ProtoWriter.WriteInt32(y, dest);
         }
       }
     }
     {
-      var x = a.hp;
+      var x = instance.hp;
       // optimized field format: Int32
       if(x != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(x, dest);
       }
 }
     {
-      var x = a.stage;
+      var x = instance.stage;
       // optimized field format: Int32
       if(x != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(x, dest);
       }
 }
     {
-      var x = a.level;
+      var x = instance.level;
       // optimized field format: Int32
       if(x != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(x, dest);
       }
 }
   }
 
-  private static MistInfo Read(MistInfo a, ProtoBuf.ProtoReader b)
+  private static MistInfo Read(MistInfo instance, ProtoBuf.ProtoReader source)
   {
     int field;
-    while((field = b.ReadFieldHeader()) > 0) switch(field)
+    while((field = source.ReadFieldHeader()) > 0) switch(field)
     {
       case 1:
       {
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new MistInfo(), b);
-        var oldVal = a.tasks;
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new MistInfo(), source);
+        var oldVal = instance.tasks;
         var newVal = oldVal;
         if(oldVal == null) oldVal = new List<int>();
-        if(b.WireType != WireType.String)
+        if(source.WireType != WireType.String)
         {
-          int fieldNumber = b.FieldNumber;
+          int fieldNumber = source.FieldNumber;
           do
           {
-            var tmpValue = (int) b.ReadInt32();
-            oldVal.Add(tmpValue);
-          } while (b.TryReadFieldHeader(fieldNumber));
+            oldVal.Add(source.ReadInt32());
+          } while (source.TryReadFieldHeader(fieldNumber));
         }
         else
         {
-          var tok = ProtoBuf.ProtoReader.StartSubItem(b);
-          while(ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, b))
+          var tok = ProtoBuf.ProtoReader.StartSubItem(source);
+          while(ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, source))
           {
-            var tmpValue = (int) b.ReadInt32();
-            oldVal.Add(tmpValue);
+            oldVal.Add(source.ReadInt32());
           }
-          ProtoBuf.ProtoReader.EndSubItem(tok, b);
+          ProtoBuf.ProtoReader.EndSubItem(tok, source);
         }
         newVal = (oldVal == newVal) ? null : oldVal;
-        if(newVal != null) { a.tasks = newVal;}
+        if(newVal != null) { instance.tasks = newVal;}
       }
       break;
       case 2:
       {
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new MistInfo(), b);
-        var x = (int) b.ReadInt32();
-        a.hp = x;
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new MistInfo(), source);
+        instance.hp = source.ReadInt32();
       }
       break;
       case 3:
       {
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new MistInfo(), b);
-        var x = (int) b.ReadInt32();
-        a.stage = x;
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new MistInfo(), source);
+        instance.stage = source.ReadInt32();
       }
       break;
       case 4:
       {
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new MistInfo(), b);
-        var x = (int) b.ReadInt32();
-        a.level = x;
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new MistInfo(), source);
+        instance.level = source.ReadInt32();
       }
       break;
       default:
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new MistInfo(), b);
-        b.SkipField();
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new MistInfo(), source);
+        source.SkipField();
         break;
     }
-    if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new MistInfo(), b);
-    return a;
+    if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new MistInfo(), source);
+    return instance;
   }
-  private static void Write(BountyPVPResult a, ProtoBuf.ProtoWriter b)
+  private static void Write(BountyPVPResult instance, ProtoBuf.ProtoWriter dest)
   {
-    if((object) a.GetType() != typeof(BountyPVPResult)) ThrowUnexpectedSubtype(typeof(BountyPVPResult), a.GetType());
+    if(instance.GetType() != typeof(BountyPVPResult)) ThrowUnexpectedSubtype(typeof(BountyPVPResult), instance.GetType());
   }
 
-  private static BountyPVPResult Read(BountyPVPResult a, ProtoBuf.ProtoReader b)
+  private static BountyPVPResult Read(BountyPVPResult instance, ProtoBuf.ProtoReader source)
   {
     int field;
-    while((field = b.ReadFieldHeader()) > 0) switch(field)
+    while((field = source.ReadFieldHeader()) > 0) switch(field)
     {
       default:
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new BountyPVPResult(), b);
-        b.SkipField();
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new BountyPVPResult(), source);
+        source.SkipField();
         break;
     }
-    if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new BountyPVPResult(), b);
-    return a;
+    if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new BountyPVPResult(), source);
+    return instance;
   }
-  private static void Write(CommonResult a, ProtoBuf.ProtoWriter b)
+  private static void Write(CommonResult instance, ProtoBuf.ProtoWriter dest)
   {
-    if(a is StaminaResult)
+    if(instance is StaminaResult)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.String, b);
-      var tok = ProtoBuf.ProtoWriter.StartSubItem(null, b);
-      Write((StaminaResult) a, b);
-      ProtoBuf.ProtoWriter.EndSubItem(tok, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+      var tok = ProtoBuf.ProtoWriter.StartSubItem(null, dest);
+      Write((StaminaResult) instance, dest);
+      ProtoBuf.ProtoWriter.EndSubItem(tok, dest);
     }
-    else if((object) a.GetType() != typeof(CommonResult)) ThrowUnexpectedSubtype(typeof(CommonResult), a.GetType());
+    else if(instance.GetType() != typeof(CommonResult)) ThrowUnexpectedSubtype(typeof(CommonResult), instance.GetType());
     {
-      var x = a.Success;
+      var x = instance.Success;
       // optimized field format: Boolean
       if(x != default(bool))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteBoolean(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteBoolean(x, dest);
       }
 }
     {
-      var x = a.Message;
+      var x = instance.Message;
       // optimized field format: String
       if(x != null)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-        ProtoBuf.ProtoWriter.WriteString(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+        ProtoBuf.ProtoWriter.WriteString(x, dest);
       }
 }
   }
 
-  private static CommonResult Read(CommonResult a, ProtoBuf.ProtoReader b)
+  private static CommonResult Read(CommonResult instance, ProtoBuf.ProtoReader source)
   {
     int field;
-    while((field = b.ReadFieldHeader()) > 0) switch(field)
+    while((field = source.ReadFieldHeader()) > 0) switch(field)
     {
       case 1:
       {
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new CommonResult(), b);
-        var x = (bool) b.ReadBoolean();
-        a.Success = x;
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new CommonResult(), source);
+        instance.Success = source.ReadBoolean();
       }
       break;
       case 2:
       {
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new CommonResult(), b);
-        var x = (string) b.ReadString();
-        if(x != null) a.Message = x;
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new CommonResult(), source);
+        var x = (string) source.ReadString();
+        if(x != null) instance.Message = x;
       }
       break;
       case 3:
       {
-        if(a != null && !(a is StaminaResult))
+        if(instance != null && !(instance is StaminaResult))
         {
           var sub = new StaminaResult();
-          ProtoBuf.ProtoReader.NoteObject(sub, b);
-          a = (CommonResult)ProtoBuf.ProtoReader.Merge(b, a, sub);
+          ProtoBuf.ProtoReader.NoteObject(sub, source);
+          instance = (CommonResult)ProtoBuf.ProtoReader.Merge(source, instance, sub);
         }
-        var tok = ProtoBuf.ProtoReader.StartSubItem(b);
-        var x = Read((StaminaResult) a, b);
-        ProtoBuf.ProtoReader.EndSubItem(tok, b);
-        a = x;
+        var tok = ProtoBuf.ProtoReader.StartSubItem(source);
+        var x = Read((StaminaResult) instance, source);
+        ProtoBuf.ProtoReader.EndSubItem(tok, source);
+        instance = x;
       }
       break;
       default:
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new CommonResult(), b);
-        b.SkipField();
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new CommonResult(), source);
+        source.SkipField();
         break;
     }
-    if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new CommonResult(), b);
-    return a;
+    if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new CommonResult(), source);
+    return instance;
   }
-  private static void Write(StaminaResult a, ProtoBuf.ProtoWriter b)
+  private static void Write(StaminaResult instance, ProtoBuf.ProtoWriter dest)
   {
-    if(a is ResourceResult)
+    if(instance is ResourceResult)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-      var tok = ProtoBuf.ProtoWriter.StartSubItem(null, b);
-      Write((ResourceResult) a, b);
-      ProtoBuf.ProtoWriter.EndSubItem(tok, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+      var tok = ProtoBuf.ProtoWriter.StartSubItem(null, dest);
+      Write((ResourceResult) instance, dest);
+      ProtoBuf.ProtoWriter.EndSubItem(tok, dest);
     }
-    else if((object) a.GetType() != typeof(StaminaResult)) ThrowUnexpectedSubtype(typeof(StaminaResult), a.GetType());
+    else if(instance.GetType() != typeof(StaminaResult)) ThrowUnexpectedSubtype(typeof(StaminaResult), instance.GetType());
     {
-      var x = a.Stamia;
+      var x = instance.Stamia;
       // optimized field format: Int32
       if(x != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(x, dest);
       }
 }
   }
 
-  private static StaminaResult Read(StaminaResult a, ProtoBuf.ProtoReader b)
+  private static StaminaResult Read(StaminaResult instance, ProtoBuf.ProtoReader source)
   {
     int field;
-    while((field = b.ReadFieldHeader()) > 0) switch(field)
+    while((field = source.ReadFieldHeader()) > 0) switch(field)
     {
       case 1:
       {
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new StaminaResult(), b);
-        var x = (int) b.ReadInt32();
-        a.Stamia = x;
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new StaminaResult(), source);
+        instance.Stamia = source.ReadInt32();
       }
       break;
       case 2:
       {
-        if(a != null && !(a is ResourceResult))
+        if(instance != null && !(instance is ResourceResult))
         {
           var sub = new ResourceResult();
-          ProtoBuf.ProtoReader.NoteObject(sub, b);
-          a = (StaminaResult)ProtoBuf.ProtoReader.Merge(b, a, sub);
+          ProtoBuf.ProtoReader.NoteObject(sub, source);
+          instance = (StaminaResult)ProtoBuf.ProtoReader.Merge(source, instance, sub);
         }
-        var tok = ProtoBuf.ProtoReader.StartSubItem(b);
-        var x = Read((ResourceResult) a, b);
-        ProtoBuf.ProtoReader.EndSubItem(tok, b);
-        a = x;
+        var tok = ProtoBuf.ProtoReader.StartSubItem(source);
+        var x = Read((ResourceResult) instance, source);
+        ProtoBuf.ProtoReader.EndSubItem(tok, source);
+        instance = x;
       }
       break;
       default:
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new StaminaResult(), b);
-        b.SkipField();
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new StaminaResult(), source);
+        source.SkipField();
         break;
     }
-    if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new StaminaResult(), b);
-    return a;
+    if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new StaminaResult(), source);
+    return instance;
   }
-  private static void Write(ChargeResult a, ProtoBuf.ProtoWriter b)
+  private static void Write(ChargeResult instance, ProtoBuf.ProtoWriter dest)
   {
-    if((object) a.GetType() != typeof(ChargeResult)) ThrowUnexpectedSubtype(typeof(ChargeResult), a.GetType());
+    if(instance.GetType() != typeof(ChargeResult)) ThrowUnexpectedSubtype(typeof(ChargeResult), instance.GetType());
     {
-      var x = a.userid;
+      var x = instance.userid;
       // optimized field format: UInt32
       if(x != default(uint))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteUInt32(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteUInt32(x, dest);
       }
 }
     {
-      var x = a.charge;
+      var x = instance.charge;
       // optimized field format: Int32
       if(x != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(x, dest);
       }
 }
     {
-      var x = a.success;
+      var x = instance.success;
       // optimized field format: Boolean
       if(x != default(bool))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteBoolean(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteBoolean(x, dest);
       }
 }
     {
-      var x = a.message;
+      var x = instance.message;
       // optimized field format: String
       if(x != null)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.String, b);
-        ProtoBuf.ProtoWriter.WriteString(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+        ProtoBuf.ProtoWriter.WriteString(x, dest);
       }
 }
     {
-      var x = a.order;
+      var x = instance.order;
       // optimized field format: Int32
       if(x != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(x, dest);
       }
 }
     {
-      var x = a.price;
+      var x = instance.price;
       // optimized field format: Int32
       if(x != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(x, dest);
       }
 }
   }
 
-  private static ChargeResult Read(ChargeResult a, ProtoBuf.ProtoReader b)
+  private static ChargeResult Read(ChargeResult instance, ProtoBuf.ProtoReader source)
   {
     int field;
-    while((field = b.ReadFieldHeader()) > 0) switch(field)
+    while((field = source.ReadFieldHeader()) > 0) switch(field)
     {
       case 1:
         {
-          if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new ChargeResult(), b);
-          var x = (uint) b.ReadUInt32();
-          a.userid = x;
+          if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new ChargeResult(), source);
+          instance.userid = source.ReadUInt32();
         }
         break;
       case 3:
         {
-          if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new ChargeResult(), b);
-          var x = (int) b.ReadInt32();
-          a.charge = x;
+          if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new ChargeResult(), source);
+          instance.charge = source.ReadInt32();
         }
         break;
       case 4:
         {
-          if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new ChargeResult(), b);
-          var x = (bool) b.ReadBoolean();
-          a.success = x;
+          if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new ChargeResult(), source);
+          instance.success = source.ReadBoolean();
         }
         break;
       case 5:
         {
-          if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new ChargeResult(), b);
-          var x = (string) b.ReadString();
-          if(x != null) a.message = x;
+          if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new ChargeResult(), source);
+          var x = (string) source.ReadString();
+          if(x != null) instance.message = x;
         }
         break;
       case 7:
         {
-          if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new ChargeResult(), b);
-          var x = (int) b.ReadInt32();
-          a.order = x;
+          if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new ChargeResult(), source);
+          instance.order = source.ReadInt32();
         }
         break;
       case 8:
         {
-          if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new ChargeResult(), b);
-          var x = (int) b.ReadInt32();
-          a.price = x;
+          if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new ChargeResult(), source);
+          instance.price = source.ReadInt32();
         }
         break;
       default:
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new ChargeResult(), b);
-        b.SkipField();
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new ChargeResult(), source);
+        source.SkipField();
         break;
     }
-    if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new ChargeResult(), b);
-    return a;
+    if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new ChargeResult(), source);
+    return instance;
   }
-  private static void Write(CheckInData a, ProtoBuf.ProtoWriter b)
+  private static void Write(CheckInData instance, ProtoBuf.ProtoWriter dest)
   {
-    if((object) a.GetType() != typeof(CheckInData)) ThrowUnexpectedSubtype(typeof(CheckInData), a.GetType());
+    if(instance.GetType() != typeof(CheckInData)) ThrowUnexpectedSubtype(typeof(CheckInData), instance.GetType());
     {
-      var x = a.last;
+      var x = instance.last;
       // optimized field format: Int32
       if(x != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(x, dest);
       }
 }
     {
-      var x = a.checkin;
+      var x = instance.checkin;
       // optimized field format: Int16
       if(x != default(short))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt16(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt16(x, dest);
       }
 }
     {
-      var x = a.ver;
+      var x = instance.ver;
       // optimized field format: Int32
       if(x != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(x, dest);
       }
 }
     {
-      var x = a.weekDaysStr;
+      var x = instance.weekDaysStr;
       // optimized field format: Int32
       if(x != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(x, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(x, dest);
       }
 }
   }
 
-  private static CheckInData Read(CheckInData a, ProtoBuf.ProtoReader b)
+  private static CheckInData Read(CheckInData instance, ProtoBuf.ProtoReader source)
   {
     int field;
-    while((field = b.ReadFieldHeader()) > 0) switch(field)
+    while((field = source.ReadFieldHeader()) > 0) switch(field)
     {
       case 1:
         {
-          if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new CheckInData(), b);
-          var x = (int) b.ReadInt32();
-          a.last = x;
+          if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new CheckInData(), source);
+          instance.last = source.ReadInt32();
         }
         break;
       case 2:
         {
-          if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new CheckInData(), b);
-          var x = (short) b.ReadInt16();
-          a.checkin = x;
+          if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new CheckInData(), source);
+          instance.checkin = source.ReadInt16();
         }
         break;
       case 3:
         {
-          if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new CheckInData(), b);
-          var x = (int) b.ReadInt32();
-          a.ver = x;
+          if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new CheckInData(), source);
+          instance.ver = source.ReadInt32();
         }
         break;
       case 4:
         {
-          if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new CheckInData(), b);
-          var x = (int) b.ReadInt32();
-          a.weekDaysStr = x;
+          if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new CheckInData(), source);
+          instance.weekDaysStr = source.ReadInt32();
         }
         break;
       default:
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new CheckInData(), b);
-        b.SkipField();
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new CheckInData(), source);
+        source.SkipField();
         break;
     }
-    if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new CheckInData(), b);
-    return a;
+    if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new CheckInData(), source);
+    return instance;
   }
-  private static void Write(DailyTaskPurchaseResult a, ProtoBuf.ProtoWriter b)
+  private static void Write(DailyTaskPurchaseResult instance, ProtoBuf.ProtoWriter dest)
   {
-    if((object) a.GetType() != typeof(DailyTaskPurchaseResult)) ThrowUnexpectedSubtype(typeof(DailyTaskPurchaseResult), a.GetType());
+    if(instance.GetType() != typeof(DailyTaskPurchaseResult)) ThrowUnexpectedSubtype(typeof(DailyTaskPurchaseResult), instance.GetType());
   }
 
-  private static DailyTaskPurchaseResult Read(DailyTaskPurchaseResult a, ProtoBuf.ProtoReader b)
+  private static DailyTaskPurchaseResult Read(DailyTaskPurchaseResult instance, ProtoBuf.ProtoReader source)
   {
     int field;
-    while((field = b.ReadFieldHeader()) > 0) switch(field)
+    while((field = source.ReadFieldHeader()) > 0) switch(field)
     {
       default:
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new DailyTaskPurchaseResult(), b);
-        b.SkipField();
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new DailyTaskPurchaseResult(), source);
+        source.SkipField();
         break;
     }
-    if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new DailyTaskPurchaseResult(), b);
-    return a;
+    if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new DailyTaskPurchaseResult(), source);
+    return instance;
   }
-  private static void Write(DustResult a, ProtoBuf.ProtoWriter b)
+  private static void Write(DustResult instance, ProtoBuf.ProtoWriter dest)
   {
-    if((object) a.GetType() != typeof(DustResult)) ThrowUnexpectedSubtype(typeof(DustResult), a.GetType());
+    if(instance.GetType() != typeof(DustResult)) ThrowUnexpectedSubtype(typeof(DustResult), instance.GetType());
   }
 
-  private static DustResult Read(DustResult a, ProtoBuf.ProtoReader b)
+  private static DustResult Read(DustResult instance, ProtoBuf.ProtoReader source)
   {
     int field;
-    while((field = b.ReadFieldHeader()) > 0) switch(field)
+    while((field = source.ReadFieldHeader()) > 0) switch(field)
     {
       default:
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new DustResult(), b);
-        b.SkipField();
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new DustResult(), source);
+        source.SkipField();
         break;
     }
-    if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new DustResult(), b);
-    return a;
+    if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new DustResult(), source);
+    return instance;
   }
-  private static void Write(EnergyResult a, ProtoBuf.ProtoWriter b)
+  private static void Write(EnergyResult instance, ProtoBuf.ProtoWriter dest)
   {
-    if((object) a.GetType() != typeof(EnergyResult)) ThrowUnexpectedSubtype(typeof(EnergyResult), a.GetType());
+    if(instance.GetType() != typeof(EnergyResult)) ThrowUnexpectedSubtype(typeof(EnergyResult), instance.GetType());
   }
 
-  private static EnergyResult Read(EnergyResult a, ProtoBuf.ProtoReader b)
+  private static EnergyResult Read(EnergyResult instance, ProtoBuf.ProtoReader source)
   {
     int field;
-    while((field = b.ReadFieldHeader()) > 0) switch(field)
+    while((field = source.ReadFieldHeader()) > 0) switch(field)
     {
       default:
-        if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new EnergyResult(), b);
-        b.SkipField();
+        if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new EnergyResult(), source);
+        source.SkipField();
         break;
     }
-    if((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new EnergyResult(), b);
-    return a;
+    if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new EnergyResult(), source);
+    return instance;
   }
 }
 
