@@ -2,16 +2,15 @@ namespace URunWebAPI.Models
 {
   using ProtoBuf;
   using ProtoBuf.Meta;
-  using URunProto = global::URunWebAPI.Models;
 
   public sealed partial class Serializer : TypeModel {
-    static URunProto.PvPRecord Read(URunProto.PvPRecord instance, ProtoReader source) {
+    static PvPRecord Read(PvPRecord instance, ProtoReader source) {
       int fieldNumber;
       while((fieldNumber = source.ReadFieldHeader()) > 0) {
         switch(fieldNumber) {
           case 1:
             {
-              if(instance==null) instance = new URunProto.PvPRecord();
+              if(instance==null) instance = new PvPRecord();
                                        ProtoReader.NoteObject(instance, source);
               instance.heroCfg = source.ReadInt32();
               break;
@@ -20,7 +19,7 @@ namespace URunWebAPI.Models
           
           case 2:
             {
-              if(instance==null) instance = new URunProto.PvPRecord();
+              if(instance==null) instance = new PvPRecord();
                                        ProtoReader.NoteObject(instance, source);
               instance.rank = source.ReadInt32();
               break;
@@ -29,7 +28,7 @@ namespace URunWebAPI.Models
           
           case 3:
             {
-              if(instance==null) instance = new URunProto.PvPRecord();
+              if(instance==null) instance = new PvPRecord();
                                        ProtoReader.NoteObject(instance, source);
               instance.rankWin = source.ReadInt32();
               break;
@@ -38,7 +37,7 @@ namespace URunWebAPI.Models
           
           case 4:
             {
-              if(instance==null) instance = new URunProto.PvPRecord();
+              if(instance==null) instance = new PvPRecord();
                                        ProtoReader.NoteObject(instance, source);
               instance.gold = source.ReadInt32();
               break;
@@ -47,7 +46,7 @@ namespace URunWebAPI.Models
           
           case 5:
             {
-              if(instance==null) instance = new URunProto.PvPRecord();
+              if(instance==null) instance = new PvPRecord();
                                        ProtoReader.NoteObject(instance, source);
               instance.goldWin = source.ReadInt32();
               break;
@@ -56,7 +55,7 @@ namespace URunWebAPI.Models
           
           case 6:
             {
-              if(instance==null) instance = new URunProto.PvPRecord();
+              if(instance==null) instance = new PvPRecord();
                                        ProtoReader.NoteObject(instance, source);
               instance.brawl = source.ReadInt32();
               break;
@@ -65,7 +64,7 @@ namespace URunWebAPI.Models
           
           case 7:
             {
-              if(instance==null) instance = new URunProto.PvPRecord();
+              if(instance==null) instance = new PvPRecord();
                                        ProtoReader.NoteObject(instance, source);
               instance.brawlWin = source.ReadInt32();
               break;
@@ -74,7 +73,7 @@ namespace URunWebAPI.Models
           
           case 8:
             {
-              if(instance==null) instance = new URunProto.PvPRecord();
+              if(instance==null) instance = new PvPRecord();
                                        ProtoReader.NoteObject(instance, source);
               instance.black = source.ReadInt32();
               break;
@@ -83,7 +82,7 @@ namespace URunWebAPI.Models
           
           case 9:
             {
-              if(instance==null) instance = new URunProto.PvPRecord();
+              if(instance==null) instance = new PvPRecord();
                                        ProtoReader.NoteObject(instance, source);
               instance.sumVictoryCoin = source.ReadInt32();
               break;
@@ -92,7 +91,7 @@ namespace URunWebAPI.Models
           
           case 10:
             {
-              if(instance==null) instance = new URunProto.PvPRecord();
+              if(instance==null) instance = new PvPRecord();
                                        ProtoReader.NoteObject(instance, source);
               instance.MonthlyRank = source.ReadInt32();
               break;
@@ -101,7 +100,7 @@ namespace URunWebAPI.Models
           
           case 11:
             {
-              if(instance==null) instance = new URunProto.PvPRecord();
+              if(instance==null) instance = new PvPRecord();
                                        ProtoReader.NoteObject(instance, source);
               instance.MonthlyRankWin = source.ReadInt32();
               break;
@@ -109,79 +108,79 @@ namespace URunWebAPI.Models
 
           default:
             {
-              if(instance==null) instance = new URunProto.PvPRecord();
+              if(instance==null) instance = new PvPRecord();
                                        ProtoReader.NoteObject(instance, source);
               source.SkipField();
               break;
             } 
         }
       }
-      if(instance==null) instance = new URunProto.PvPRecord();
+      if(instance==null) instance = new PvPRecord();
                                ProtoReader.NoteObject(instance, source);
       return instance;
     }
-    static void Write(URunProto.PVPResourceResult instance, ProtoWriter dest) {
-      if(instance.GetType() != typeof(URunProto.PVPResourceResult)) ThrowUnexpectedSubtype(typeof(URunProto.PVPResourceResult), instance.GetType());
+    static void Write(PVPResourceResult instance, ProtoWriter dest) {
+      if(instance.GetType() != typeof(PVPResourceResult)) ThrowUnexpectedSubtype(typeof(PVPResourceResult), instance.GetType());
     }
-    static URunProto.PVPResourceResult Read(URunProto.PVPResourceResult instance, ProtoReader source) {
+    static PVPResourceResult Read(PVPResourceResult instance, ProtoReader source) {
       int fieldNumber;
       while((fieldNumber = source.ReadFieldHeader()) > 0) {
         {
-          if(instance==null) instance = new URunProto.PVPResourceResult();
+          if(instance==null) instance = new PVPResourceResult();
                                    ProtoReader.NoteObject(instance, source);
           source.SkipField();
         }
       }
-      if(instance==null) instance = new URunProto.PVPResourceResult();
+      if(instance==null) instance = new PVPResourceResult();
                                ProtoReader.NoteObject(instance, source);
       return instance;
     }
-    static void Write(URunProto.RankPVPResult instance, ProtoWriter dest) {
-      if(instance.GetType() != typeof(URunProto.RankPVPResult)) ThrowUnexpectedSubtype(typeof(URunProto.RankPVPResult), instance.GetType());
+    static void Write(RankPVPResult instance, ProtoWriter dest) {
+      if(instance.GetType() != typeof(RankPVPResult)) ThrowUnexpectedSubtype(typeof(RankPVPResult), instance.GetType());
     }
-    static URunProto.RankPVPResult Read(URunProto.RankPVPResult instance, ProtoReader source) {
+    static RankPVPResult Read(RankPVPResult instance, ProtoReader source) {
       int fieldNumber;
       while((fieldNumber = source.ReadFieldHeader()) > 0) {
         {
-          if(instance==null) instance = new URunProto.RankPVPResult();
+          if(instance==null) instance = new RankPVPResult();
                                    ProtoReader.NoteObject(instance, source);
           source.SkipField();
         }
       }
-      if(instance==null) instance = new URunProto.RankPVPResult();
+      if(instance==null) instance = new RankPVPResult();
                                ProtoReader.NoteObject(instance, source);
       return instance;
     }
-    static void Write(URunProto.RankReward instance, ProtoWriter dest) {
-      if(instance.GetType() != typeof(URunProto.RankReward)) ThrowUnexpectedSubtype(typeof(URunProto.RankReward), instance.GetType());
+    static void Write(RankReward instance, ProtoWriter dest) {
+      if(instance.GetType() != typeof(RankReward)) ThrowUnexpectedSubtype(typeof(RankReward), instance.GetType());
     }
-    static URunProto.RankReward Read(URunProto.RankReward instance, ProtoReader source) {
+    static RankReward Read(RankReward instance, ProtoReader source) {
       int fieldNumber;
       while((fieldNumber = source.ReadFieldHeader()) > 0) {
         {
-          if(instance==null) instance = new URunProto.RankReward();
+          if(instance==null) instance = new RankReward();
                                    ProtoReader.NoteObject(instance, source);
           source.SkipField();
         }
       }
-      if(instance==null) instance = new URunProto.RankReward();
+      if(instance==null) instance = new RankReward();
                                ProtoReader.NoteObject(instance, source);
       return instance;
     }
-    static void Write(URunProto.RankTaskStatus instance, ProtoWriter dest) {
-      if(instance.GetType() != typeof(URunProto.RankTaskStatus)) ThrowUnexpectedSubtype(typeof(URunProto.RankTaskStatus), instance.GetType());
+    static void Write(RankTaskStatus instance, ProtoWriter dest) {
+      if(instance.GetType() != typeof(RankTaskStatus)) ThrowUnexpectedSubtype(typeof(RankTaskStatus), instance.GetType());
       {int val = instance.order;
                 if(val != 0) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(val, dest); }}
                        {int val = instance.val;
                 if(val != 0) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(val, dest); }}
                                 }
-    static URunProto.RankTaskStatus Read(URunProto.RankTaskStatus instance, ProtoReader source) {
+    static RankTaskStatus Read(RankTaskStatus instance, ProtoReader source) {
       int fieldNumber;
       while((fieldNumber = source.ReadFieldHeader()) > 0) {
         switch(fieldNumber) {
           case 1:
             {
-              if(instance==null) instance = new URunProto.RankTaskStatus();
+              if(instance==null) instance = new RankTaskStatus();
                                        ProtoReader.NoteObject(instance, source);
               instance.order = source.ReadInt32();
               break;
@@ -190,7 +189,7 @@ namespace URunWebAPI.Models
           
           case 2:
             {
-              if(instance==null) instance = new URunProto.RankTaskStatus();
+              if(instance==null) instance = new RankTaskStatus();
                                        ProtoReader.NoteObject(instance, source);
               instance.val = source.ReadInt32();
               break;
@@ -198,31 +197,31 @@ namespace URunWebAPI.Models
 
           default:
             {
-              if(instance==null) instance = new URunProto.RankTaskStatus();
+              if(instance==null) instance = new RankTaskStatus();
                                        ProtoReader.NoteObject(instance, source);
               source.SkipField();
               break;
             } 
         }
       }
-      if(instance==null) instance = new URunProto.RankTaskStatus();
+      if(instance==null) instance = new RankTaskStatus();
                                ProtoReader.NoteObject(instance, source);
       return instance;
     }
-    static void Write(URunProto.RemoveFriendRequest instance, ProtoWriter dest) {
-      if(instance.GetType() != typeof(URunProto.RemoveFriendRequest)) ThrowUnexpectedSubtype(typeof(URunProto.RemoveFriendRequest), instance.GetType());
+    static void Write(RemoveFriendRequest instance, ProtoWriter dest) {
+      if(instance.GetType() != typeof(RemoveFriendRequest)) ThrowUnexpectedSubtype(typeof(RemoveFriendRequest), instance.GetType());
       {uint val = instance.friend;
                 if(val != 0u) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteUInt32(val, dest); }}
                        {uint val = instance.owner;
                 if(val != 0u) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteUInt32(val, dest); }}
                                 }
-    static URunProto.RemoveFriendRequest Read(URunProto.RemoveFriendRequest instance, ProtoReader source) {
+    static RemoveFriendRequest Read(RemoveFriendRequest instance, ProtoReader source) {
       int fieldNumber;
       while((fieldNumber = source.ReadFieldHeader()) > 0) {
         switch(fieldNumber) {
           case 1:
             {
-              if(instance==null) instance = new URunProto.RemoveFriendRequest();
+              if(instance==null) instance = new RemoveFriendRequest();
                                        ProtoReader.NoteObject(instance, source);
               instance.@friend = source.ReadUInt32();
               break;
@@ -231,7 +230,7 @@ namespace URunWebAPI.Models
           
           case 2:
             {
-              if(instance==null) instance = new URunProto.RemoveFriendRequest();
+              if(instance==null) instance = new RemoveFriendRequest();
                                        ProtoReader.NoteObject(instance, source);
               instance.owner = source.ReadUInt32();
               break;
@@ -239,35 +238,35 @@ namespace URunWebAPI.Models
 
           default:
             {
-              if(instance==null) instance = new URunProto.RemoveFriendRequest();
+              if(instance==null) instance = new RemoveFriendRequest();
                                        ProtoReader.NoteObject(instance, source);
               source.SkipField();
               break;
             } 
         }
       }
-      if(instance==null) instance = new URunProto.RemoveFriendRequest();
+      if(instance==null) instance = new RemoveFriendRequest();
                                ProtoReader.NoteObject(instance, source);
       return instance;
     }
-    static void Write(URunProto.RewardResult instance, ProtoWriter dest) {
-      if(instance.GetType() != typeof(URunProto.RewardResult)) ThrowUnexpectedSubtype(typeof(URunProto.RewardResult), instance.GetType());
+    static void Write(RewardResult instance, ProtoWriter dest) {
+      if(instance.GetType() != typeof(RewardResult)) ThrowUnexpectedSubtype(typeof(RewardResult), instance.GetType());
     }
-    static URunProto.RewardResult Read(URunProto.RewardResult instance, ProtoReader source) {
+    static RewardResult Read(RewardResult instance, ProtoReader source) {
       int fieldNumber;
       while((fieldNumber = source.ReadFieldHeader()) > 0) {
         {
-          if(instance==null) instance = new URunProto.RewardResult();
+          if(instance==null) instance = new RewardResult();
                                    ProtoReader.NoteObject(instance, source);
           source.SkipField();
         }
       }
-      if(instance==null) instance = new URunProto.RewardResult();
+      if(instance==null) instance = new RewardResult();
                                ProtoReader.NoteObject(instance, source);
       return instance;
     }
-    static void Write(URunProto.SignData instance, ProtoWriter dest) {
-      if(instance.GetType() != typeof(URunProto.SignData)) ThrowUnexpectedSubtype(typeof(URunProto.SignData), instance.GetType());
+    static void Write(SignData instance, ProtoWriter dest) {
+      if(instance.GetType() != typeof(SignData)) ThrowUnexpectedSubtype(typeof(SignData), instance.GetType());
       {int val = instance.userId;
                 if(val != 0) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(val, dest); }}
                        {int val = instance.configId;
@@ -281,13 +280,13 @@ namespace URunWebAPI.Models
                        {int val = instance.ver;
                 if(val != 0) { ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest); ProtoWriter.WriteInt32(val, dest); }}
                                 }
-    static URunProto.SignData Read(URunProto.SignData instance, ProtoReader source) {
+    static SignData Read(SignData instance, ProtoReader source) {
       int fieldNumber;
       while((fieldNumber = source.ReadFieldHeader()) > 0) {
         switch(fieldNumber) {
           case 1:
             {
-              if(instance==null) instance = new URunProto.SignData();
+              if(instance==null) instance = new SignData();
                                        ProtoReader.NoteObject(instance, source);
               instance.userId = source.ReadInt32();
               break;
@@ -296,7 +295,7 @@ namespace URunWebAPI.Models
           
           case 2:
             {
-              if(instance==null) instance = new URunProto.SignData();
+              if(instance==null) instance = new SignData();
                                        ProtoReader.NoteObject(instance, source);
               instance.configId = source.ReadInt32();
               break;
@@ -305,7 +304,7 @@ namespace URunWebAPI.Models
           
           case 3:
             {
-              if(instance==null) instance = new URunProto.SignData();
+              if(instance==null) instance = new SignData();
                                        ProtoReader.NoteObject(instance, source);
               instance.lastTime = source.ReadInt64();
               break;
@@ -314,7 +313,7 @@ namespace URunWebAPI.Models
           
           case 4:
             {
-              if(instance==null) instance = new URunProto.SignData();
+              if(instance==null) instance = new SignData();
                                        ProtoReader.NoteObject(instance, source);
               instance.signInDay = source.ReadInt32();
               break;
@@ -323,7 +322,7 @@ namespace URunWebAPI.Models
           
           case 5:
             {
-              if(instance==null) instance = new URunProto.SignData();
+              if(instance==null) instance = new SignData();
                                        ProtoReader.NoteObject(instance, source);
               instance.loot = source.ReadInt32();
               break;
@@ -332,7 +331,7 @@ namespace URunWebAPI.Models
           
           case 6:
             {
-              if(instance==null) instance = new URunProto.SignData();
+              if(instance==null) instance = new SignData();
                                        ProtoReader.NoteObject(instance, source);
               instance.ver = source.ReadInt32();
               break;
@@ -340,19 +339,19 @@ namespace URunWebAPI.Models
 
           default:
             {
-              if(instance==null) instance = new URunProto.SignData();
+              if(instance==null) instance = new SignData();
                                        ProtoReader.NoteObject(instance, source);
               source.SkipField();
               break;
             } 
         }
       }
-      if(instance==null) instance = new URunProto.SignData();
+      if(instance==null) instance = new SignData();
                                ProtoReader.NoteObject(instance, source);
       return instance;
     }
-    static void Write(URunProto.TaskStatus instance, ProtoWriter dest) {
-      if(instance.GetType() != typeof(URunProto.TaskStatus)) ThrowUnexpectedSubtype(typeof(URunProto.TaskStatus), instance.GetType());
+    static void Write(TaskStatus instance, ProtoWriter dest) {
+      if(instance.GetType() != typeof(TaskStatus)) ThrowUnexpectedSubtype(typeof(TaskStatus), instance.GetType());
       {uint val = instance.id;
                 if(val != 0u) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteUInt32(val, dest); }}
                        {int val = instance.type;
@@ -364,13 +363,13 @@ namespace URunWebAPI.Models
                        {bool val = instance.rewardGot;
                 if(val) { ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest); ProtoWriter.WriteBoolean(val, dest); }}
                                 }
-    static URunProto.TaskStatus Read(URunProto.TaskStatus instance, ProtoReader source) {
+    static TaskStatus Read(TaskStatus instance, ProtoReader source) {
       int fieldNumber;
       while((fieldNumber = source.ReadFieldHeader()) > 0) {
         switch(fieldNumber) {
           case 1:
             {
-              if(instance==null) instance = new URunProto.TaskStatus();
+              if(instance==null) instance = new TaskStatus();
                                        ProtoReader.NoteObject(instance, source);
               instance.id = source.ReadUInt32();
               break;
@@ -379,7 +378,7 @@ namespace URunWebAPI.Models
           
           case 2:
             {
-              if(instance==null) instance = new URunProto.TaskStatus();
+              if(instance==null) instance = new TaskStatus();
                                        ProtoReader.NoteObject(instance, source);
               instance.type = source.ReadInt32();
               break;
@@ -388,7 +387,7 @@ namespace URunWebAPI.Models
           
           case 3:
             {
-              if(instance==null) instance = new URunProto.TaskStatus();
+              if(instance==null) instance = new TaskStatus();
                                        ProtoReader.NoteObject(instance, source);
               instance.task = source.ReadInt16();
               break;
@@ -397,7 +396,7 @@ namespace URunWebAPI.Models
           
           case 4:
             {
-              if(instance==null) instance = new URunProto.TaskStatus();
+              if(instance==null) instance = new TaskStatus();
                                        ProtoReader.NoteObject(instance, source);
               instance.val = source.ReadInt32();
               break;
@@ -406,7 +405,7 @@ namespace URunWebAPI.Models
           
           case 5:
             {
-              if(instance==null) instance = new URunProto.TaskStatus();
+              if(instance==null) instance = new TaskStatus();
                                        ProtoReader.NoteObject(instance, source);
               instance.rewardGot = source.ReadBoolean();
               break;
@@ -414,14 +413,14 @@ namespace URunWebAPI.Models
 
           default:
             {
-              if(instance==null) instance = new URunProto.TaskStatus();
+              if(instance==null) instance = new TaskStatus();
                                        ProtoReader.NoteObject(instance, source);
               source.SkipField();
               break;
             } 
         }
       }
-      if(instance==null) instance = new URunProto.TaskStatus();
+      if(instance==null) instance = new TaskStatus();
                                ProtoReader.NoteObject(instance, source);
       return instance;
     }
