@@ -6,11 +6,11 @@ namespace URunWebAPI.Models
 
         static LoginResultProto Read(LoginResultProto instance, ProtoBuf.ProtoReader source)
         {
-            int num;
+            int fieldNumber;
 
-            while ((num = source.ReadFieldHeader()) > 0)
+            while ((fieldNumber = source.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (fieldNumber)
                 {
                     case 1:
                         if (instance == null)
@@ -53,11 +53,11 @@ namespace URunWebAPI.Models
 
         static LogRewardResult Read(LogRewardResult instance, ProtoBuf.ProtoReader source)
         {
-            int num;
+            int fieldNumber;
 
-            while ((num = source.ReadFieldHeader()) > 0)
+            while ((fieldNumber = source.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (fieldNumber)
                 {
                     default:
                         if (instance == null)
@@ -108,11 +108,11 @@ namespace URunWebAPI.Models
 
         static LotteryBoxData Read(LotteryBoxData instance, ProtoBuf.ProtoReader source)
         {
-            int num;
+            int fieldNumber;
 
-            while ((num = source.ReadFieldHeader()) > 0)
+            while ((fieldNumber = source.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (fieldNumber)
                 {
                     case 1:
                         if (instance == null)
@@ -162,11 +162,11 @@ namespace URunWebAPI.Models
 
         static LotteryGroupGetData Read(LotteryGroupGetData instance, ProtoBuf.ProtoReader source)
         {
-            int num;
+            int fieldNumber;
 
-            while ((num = source.ReadFieldHeader()) > 0)
+            while ((fieldNumber = source.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (fieldNumber)
                 {
                     default:
                         if (instance == null)
@@ -195,11 +195,11 @@ namespace URunWebAPI.Models
 
         static LotteryRewardResult Read(LotteryRewardResult instance, ProtoBuf.ProtoReader source)
         {
-            int num;
+            int fieldNumber;
 
-            while ((num = source.ReadFieldHeader()) > 0)
+            while ((fieldNumber = source.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (fieldNumber)
                 {
                     default:
                         if (instance == null)
@@ -303,11 +303,11 @@ namespace URunWebAPI.Models
 
         static MailListData Read(MailListData instance, ProtoBuf.ProtoReader source)
         {
-            int num;
+            int fieldNumber;
 
-            while ((num = source.ReadFieldHeader()) > 0)
+            while ((fieldNumber = source.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (fieldNumber)
                 {
                     case 1:
                         if (instance == null)
@@ -450,11 +450,11 @@ namespace URunWebAPI.Models
 
         static MistReward Read(MistReward instance, ProtoBuf.ProtoReader source)
         {
-            int num;
+            int fieldNumber;
 
-            while ((num = source.ReadFieldHeader()) > 0)
+            while ((fieldNumber = source.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (fieldNumber)
                 {
                     default:
                         if (instance == null)
@@ -483,11 +483,11 @@ namespace URunWebAPI.Models
 
         static OrderData Read(OrderData instance, ProtoBuf.ProtoReader source)
         {
-            int num;
+            int fieldNumber;
 
-            while ((num = source.ReadFieldHeader()) > 0)
+            while ((fieldNumber = source.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (fieldNumber)
                 {
                     default:
                         if (instance == null)
@@ -559,11 +559,11 @@ namespace URunWebAPI.Models
 
         static PetData Read(PetData instance, ProtoBuf.ProtoReader source)
         {
-            int num;
+            int fieldNumber;
 
-            while ((num = source.ReadFieldHeader()) > 0)
+            while ((fieldNumber = source.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (fieldNumber)
                 {
                     case 1:
                         if (instance == null)
@@ -634,11 +634,11 @@ namespace URunWebAPI.Models
 
         static PetEvoResult Read(PetEvoResult instance, ProtoBuf.ProtoReader source)
         {
-            int num;
+            int fieldNumber;
 
-            while ((num = source.ReadFieldHeader()) > 0)
+            while ((fieldNumber = source.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (fieldNumber)
                 {
                     default:
                         if (instance == null)
@@ -667,11 +667,11 @@ namespace URunWebAPI.Models
 
         static PetUpgradeResult Read(PetUpgradeResult instance, ProtoBuf.ProtoReader source)
         {
-            int num;
+            int fieldNumber;
 
-            while ((num = source.ReadFieldHeader()) > 0)
+            while ((fieldNumber = source.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (fieldNumber)
                 {
                     default:
                         if (instance == null)
@@ -736,11 +736,11 @@ namespace URunWebAPI.Models
 
         static PropData Read(PropData instance, ProtoBuf.ProtoReader source)
         {
-            int num;
+            int fieldNumber;
 
-            while ((num = source.ReadFieldHeader()) > 0)
+            while ((fieldNumber = source.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (fieldNumber)
                 {
                     case 1:
                         if (instance == null)
@@ -804,11 +804,11 @@ namespace URunWebAPI.Models
 
         static PropEvoResult Read(PropEvoResult instance, ProtoBuf.ProtoReader source)
         {
-            int num;
+            int fieldNumber;
 
-            while ((num = source.ReadFieldHeader()) > 0)
+            while ((fieldNumber = source.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (fieldNumber)
                 {
                     default:
                         if (instance == null)
@@ -837,11 +837,11 @@ namespace URunWebAPI.Models
 
         static PVELevelUnlockResult Read(PVELevelUnlockResult instance, ProtoBuf.ProtoReader source)
         {
-            int num;
+            int fieldNumber;
 
-            while ((num = source.ReadFieldHeader()) > 0)
+            while ((fieldNumber = source.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (fieldNumber)
                 {
                     default:
                         if (instance == null)
@@ -870,11 +870,11 @@ namespace URunWebAPI.Models
 
         static PVPGroupInfo Read(PVPGroupInfo instance, ProtoBuf.ProtoReader source)
         {
-            int num;
+            int fieldNumber;
 
-            while ((num = source.ReadFieldHeader()) > 0)
+            while ((fieldNumber = source.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (fieldNumber)
                 {
                     default:
                         if (instance == null)

@@ -9,10 +9,10 @@ namespace URunWebAPI.Models
     {
         private static UserData Read(UserData obj, ProtoBuf.ProtoReader reader)
         {
-            int num;
-            while ((num = reader.ReadFieldHeader()) > 0)
+            int field;
+            while ((field = reader.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (field)
                 {
                     case 1:
                         if (obj == null)

@@ -227,10 +227,10 @@ namespace URunWebAPI.Models
       List<int> treasureBoxes = ob.OpenedTreasureBoxes;
       if (treasureBoxes != null)
       {
-        foreach (int num in treasureBoxes)
+        foreach (int box in treasureBoxes)
         {
           ProtoWriter.WriteFieldHeader(33, WireType.Variant, writer);
-          ProtoWriter.WriteInt32(num, writer);
+          ProtoWriter.WriteInt32(box, writer);
         }
       }
       List<TaskStatus> taskStatuses = ob.TaskStatuses;
@@ -404,19 +404,19 @@ namespace URunWebAPI.Models
       List<int> finishedGuides = ob.finishedGuides;
       if (finishedGuides != null)
       {
-        foreach (int num in finishedGuides)
+        foreach (int guide in finishedGuides)
         {
           ProtoWriter.WriteFieldHeader(59, WireType.Variant, writer);
-          ProtoWriter.WriteInt32(num, writer);
+          ProtoWriter.WriteInt32(guide, writer);
         }
       }
       List<int> unfinishedGuides = ob.unfinishedGuides;
       if (unfinishedGuides != null)
       {
-        foreach (int num in unfinishedGuides)
+        foreach (int guide in unfinishedGuides)
         {
           ProtoWriter.WriteFieldHeader(60, WireType.Variant, writer);
-          ProtoWriter.WriteInt32(num, writer);
+          ProtoWriter.WriteInt32(guide, writer);
         }
       }
       ushort dailyEnergy = ob.dailyEnergy;
