@@ -155,7 +155,7 @@ public class AI : Hero
 		OneHeroSpecData oneHeroData = HeroConfigData.Instance.GetOneHeroSpecData(heroid);
 		if (oneHeroData == null) {
 			Spark.SparkLog.Log ("ai " + cachedGameObject.name + " will use default config data(water)");
-			heroid = 199;
+			heroid = (int)HeroView.HeroWater;
 			oneHeroData = HeroConfigData.Instance.GetOneHeroSpecData(heroid);
 			uniquePropId = -1;
 		} else {
@@ -202,7 +202,7 @@ public class AI : Hero
 			//初始化道具列表
 			int[] list=new int[PropConfigData.PROP_COUNT];
 			for (int i = 0; i < PropConfigData.PROP_COUNT; i++) {
-				list[i]=1010 + 10 * i;
+				list[i]=(int)PropBaseId.Missile + 10 * i;
 			}
 			return list;
 		}
@@ -242,19 +242,19 @@ public class AI : Hero
 			return;
 		}
 		
-		UnityEngine.GameObject Obj = UnityEngine.GameObject.Instantiate (viewObj) as UnityEngine.GameObject;
-		Obj.transform.parent = this.cachedGameObject.FindChild ("ViewHolder/View").transform;
-		Obj.transform.localPosition = UnityEngine.Vector3.zero;
-		Obj.transform.localScale = UnityEngine.Vector3.one;
-		Obj.name = HeroConfigData.GetHeroView (AIView);
+		UnityEngine.GameObject viewInstance = UnityEngine.GameObject.Instantiate (viewObj) as UnityEngine.GameObject;
+		viewInstance.transform.parent = this.cachedGameObject.FindChild ("ViewHolder/View").transform;
+		viewInstance.transform.localPosition = UnityEngine.Vector3.zero;
+		viewInstance.transform.localScale = UnityEngine.Vector3.one;
+		viewInstance.name = HeroConfigData.GetHeroView (AIView);
 		cachedGameObject.name = HeroConfigData.GetHeroView (AIView);
 
-		CharacterView = Obj;
+		CharacterView = viewInstance;
 		
 		#endregion
 		
 		if (StartAnimation != string.Empty) {
-			UnityEngine.Animator animator = Obj.GetComponentInChildren<UnityEngine.Animator> ();
+			UnityEngine.Animator animator = viewInstance.GetComponentInChildren<UnityEngine.Animator> ();
 			if (animator != null) {
 				animator.Play (StartAnimation);
 			}

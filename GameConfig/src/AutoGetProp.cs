@@ -19,7 +19,7 @@ public class AutoGetProp : SparkBehaviour
     const float MAX_TIME = 8f;   //s
 
     private Hero owner;
-    private List<int> allProps = new List<int>() { 999, 1010, 1020, 1030, 1040, 1050, 1060, 1070 };
+    private List<int> allProps = new List<int>() { 999, (int)PropBaseId.Missile, (int)PropBaseId.Morph, (int)PropBaseId.Octopus, (int)PropBaseId.Magnet, (int)PropBaseId.Robot, (int)PropBaseId.Speed, (int)PropBaseId.Shield };
 
     float minTime = MIN_TIME;
 

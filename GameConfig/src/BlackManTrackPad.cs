@@ -26,8 +26,8 @@ public class BlackManTrackPad : SparkBehaviour
 			return;
 		m_pos = Player.Instance.transform;
 		Vector3 blackPoint = Camera.main.WorldToScreenPoint(blackMan.position);
-		bool isRight = blackPoint.x < 0 || blackPoint.x > screenWidth;
-		if (!isRight) {
+		bool isOffScreen = blackPoint.x < 0 || blackPoint.x > screenWidth;
+		if (!isOffScreen) {
 			gameObject.transform.localScale = Vector3.zero;
 			isChange = true;
 			return;

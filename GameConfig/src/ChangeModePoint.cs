@@ -6,13 +6,13 @@ public class ChangeModePoint : MonoBehaviour
 
     public void OnTriggerEnter2D(Collider2D other)
     {
-        var ai = other.GetComponent<Hero>();
-        if (ai == null)
+        var hero = other.GetComponent<Hero>();
+        if (hero == null)
         {
             return;
         }
 
-        if (ai as Player)
+        if (hero as Player)
         {
             var menu = SparkSingleton<UIManager>.Instance.popMenu<CountDownMenu>("CountDownMenu", true);
             menu.Init(time);

@@ -18,11 +18,11 @@ public class DifficultyControl : SparkBehaviour
         var userDiff = SparkSingleton<UserAttrManager>.Instance.UserAttack;
         var allAis = SparkSingleton<ClientBattleManager>.Instance.Heros.FindAll(s => s is AI);
 
-        var allMaps = GameObject.FindObjectsOfType<PickupProp>();
-        for(int i = 0; i < allMaps.Length; i++)
+        var pickupProps = GameObject.FindObjectsOfType<PickupProp>();
+        for(int i = 0; i < pickupProps.Length; i++)
         {
-            allMaps[i].ConfigAiTrig = true;
-            allMaps[i].trigAiTag.Clear();
+            pickupProps[i].ConfigAiTrig = true;
+            pickupProps[i].trigAiTag.Clear();
         }
 
         var basic_k = isHard ? config.difficulty[1] : config.difficulty[0];
@@ -76,11 +76,11 @@ public class DifficultyControl : SparkBehaviour
     {
         Dictionary<int, float> propList = new Dictionary<int, float>();  //道具列表
 
-        float[] playerF;
+        float[] propWeights;
 
         if (trigAIs.Contains(hero))
         {
-            playerF = new float[] { 
+            propWeights = new float[] { 
                 70 - 0.45f * K,
                 0,   //追踪导弹
                 30 - 0.15f * K,
@@ -94,7 +94,7 @@ public class DifficultyControl : SparkBehaviour
         }
         else if (hero.cachedTransform.position.x > Player.Instance.cachedTransform.position.x)   //如果AI在玩家右面
         {
-            playerF = new float[] { 
+            propWeights = new float[] { 
                 50 - 0.25f * K , 
                 0 ,   //追踪导弹
                 0.25f * K ,
@@ -106,7 +106,7 @@ public class DifficultyControl : SparkBehaviour
         }
         else  //如果AI在玩家左边
         {
-            playerF = new float[] { 
+            propWeights = new float[] { 
                 50 - 0.2f * K , 
                 0,   //追踪导弹
                 0,
@@ -124,7 +124,7 @@ public class DifficultyControl : SparkBehaviour
         for (int i = 0; i < heroProps.Count; i++)
         {
             int index = PropConfigData.BaseId2StoreIndex(heroProps[i]);
-            var weight = playerF[index];
+            var weight = propWeights[index];
             sumValue += weight;
             propList.Add(heroProps[i], sumValue);
         }
@@ -143,46 +143,46 @@ public class DifficultyControl : SparkBehaviour
         {
             pickup = heroProps.PickRandom();
         }
-        PropBase prop1 = hero.trySetProp(pickup);
+        PropBase givenProp = hero.trySetProp(pickup);
 
-        if (prop1 is propMissile1)
+        if (givenProp is propMissile1)
         {
-            List<Hero> AIs = new List<Hero>(SparkSingleton<ClientBattleManager>.Instance.GetRankedHeros());
-            AIs.Remove(hero);
+            List<Hero> otherHeros = new List<Hero>(SparkSingleton<ClientBattleManager>.Instance.GetRankedHeros());
+            otherHeros.Remove(hero);
             Hero missileTarget = null;
-            if(AIs.Count == 1)
+            if(otherHeros.Count == 1)
             {
-                missileTarget = AIs[0];
+                missileTarget = otherHeros[0];
             }
             else
             {
-                float n = 100 - 0.85f * K;
-                float n2 = n + 0.6f * K;
+                float leaderThreshold = 100 - 0.85f * K;
+                float playerThreshold = leaderThreshold + 0.6f * K;
                 var rndm = UnityEngine.Random.Range(0, 100);
-                if (rndm < n)
+                if (rndm < leaderThreshold)
                 {
-                    if (AIs[0] is Player)
+                    if (otherHeros[0] is Player)
                     {
-                        missileTarget = AIs[1];
+                        missileTarget = otherHeros[1];
                     }
                     else
                     {
-                        missileTarget = AIs[0];
+                        missileTarget = otherHeros[0];
                     }
                 }
-                else if (rndm < n2)
+                else if (rndm < playerThreshold)
                 {
                     missileTarget = Player.Instance;
                 }
                 else
                 {
-                    AIs.Remove(Player.Instance);
-                    missileTarget = AIs.PickRandom();
+                    otherHeros.Remove(Player.Instance);
+                    missileTarget = otherHeros.PickRandom();
                 }
             }
-            (prop1 as propMissile1).MissileTarget = missileTarget;
+            (givenProp as propMissile1).MissileTarget = missileTarget;
         }
-        return prop1;
+        return givenProp;
     }
 
     void OnTriggerEnter2D(Collider2D other)

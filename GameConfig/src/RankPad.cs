@@ -28,7 +28,7 @@ public class RankPad : WidgetFollowTarget {
 
 	private void updateRank()
 	{
-		int rank = SparkSingleton<PVELevelConfig>.Instance.startRank;
+		int currentRank = SparkSingleton<PVELevelConfig>.Instance.startRank;
 		float x = hero.cachedTransform.position.x;
 
 		foreach(var other in SparkSingleton<ClientBattleManager>.Instance.Heros)
@@ -37,10 +37,10 @@ public class RankPad : WidgetFollowTarget {
 			{
 				if (other.cachedTransform.position.x <= x)
 				{
-					rank--;
+					currentRank--;
 				}
 			}
 		}
-		SetValue(rank);
+		SetValue(currentRank);
 	}
 }

@@ -31,8 +31,8 @@ public class TrigAiToRandomJump : SparkBehaviour
             return;
         }
 
-        var f = GetJumpRandom(ai.AITag);
-        if (f > rnd.Next(100))
+        var jumpChance = GetJumpRandom(ai.AITag);
+        if (jumpChance > rnd.Next(100))
         {
             ai.doJump();
         }

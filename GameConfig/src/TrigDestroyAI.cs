@@ -21,7 +21,7 @@ public class TrigDestroyAI : MonoBehaviour
             for (int i = 0; i < AIs.Count; i++)
             {
                 var heroInList = AIs[i];
-                if ((bool)heroInList)  //隐藏mount场景的话这里也就不再执行-AIS为空
+                if (heroInList)  //隐藏mount场景的话这里也就不再执行-AIS为空
                 {
                     var subCam = heroInList.GetComponentInChildren<Camera>();
                     if (subCam != null && subCam.name == "SmallCamera")

@@ -25,7 +25,7 @@ public class TrigSpawnCursebox : MonoBehaviour
         }
         trigHero = hero;
 
-        var go = Resources.Load<GameObject>(blackHole).Clone(SpawnPos.position, Quaternion.identity);
+        Resources.Load<GameObject>(blackHole).Clone(SpawnPos.position, Quaternion.identity);
 
         StartCoroutine(SpawnBox(hero));
     }
@@ -34,15 +34,15 @@ public class TrigSpawnCursebox : MonoBehaviour
     {
         yield return new WaitForSeconds(0.5f);
 
-        var boxport = Resources.Load<GameObject>(curseBox).Clone(SpawnPos.position, Quaternion.identity);
+        var box = Resources.Load<GameObject>(curseBox).Clone(SpawnPos.position, Quaternion.identity);
 
 
-        boxport.GetComponent<Rigidbody2D>().gravityScale = 0f;
+        box.GetComponent<Rigidbody2D>().gravityScale = 0f;
         // 赋固定初速
-        boxport.GetComponent<Rigidbody2D>().velocity = new Vector2(hero.cachedRigidBody2D.velocity.x, 0f);
+        box.GetComponent<Rigidbody2D>().velocity = new Vector2(hero.cachedRigidBody2D.velocity.x, 0f);
 
 
         yield return new WaitForSeconds(0.3f);
-        boxport.GetComponent<Rigidbody2D>().gravityScale = 3.5f;
+        box.GetComponent<Rigidbody2D>().gravityScale = 3.5f;
     }
 }

@@ -20,11 +20,11 @@ public class TrigStopBlackMan : MonoBehaviour
         }
         trigHero = hero;
 
-        var Bman = SparkSingleton<ClientBattleManager>.Instance.Heros.SingleOrDefault(s => s.IsBlackMan);
-        if (Bman != null)
+        var blackMan = SparkSingleton<ClientBattleManager>.Instance.Heros.SingleOrDefault(s => s.IsBlackMan);
+        if (blackMan != null)
         {
-            Bman.CanStand = false;
-            Bman.cachedRigidBody2D.velocity = Vector2.zero;
+            blackMan.CanStand = false;
+            blackMan.cachedRigidBody2D.velocity = Vector2.zero;
         }
     }
 }

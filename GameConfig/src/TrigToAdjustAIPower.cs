@@ -31,7 +31,7 @@ public class TrigToAdjustAIPower : MonoBehaviour
     public float speedUpRation = 0.3f;
     public bool enableSpeedUp = true;
 
-    private Hero owner;
+    private Hero player;
 
     public void DisableAndResetAll()
     {
@@ -51,7 +51,7 @@ public class TrigToAdjustAIPower : MonoBehaviour
             level = 1;
         }
 
-        this.owner = Player.Instance;
+        this.player = Player.Instance;
         this.isHardMode = hardMode;
 
         var heroList = SparkSingleton<ClientBattleManager>.Instance.Heros;
@@ -63,8 +63,7 @@ public class TrigToAdjustAIPower : MonoBehaviour
             }
         }
 
-        var boxCollider = GetComponent<BoxCollider2D>();
-        boxCollider.enabled = true;
+        GetComponent<BoxCollider2D>().enabled = true;
     }
 
     private void OnTriggerEnter2D(Collider2D other)
@@ -89,7 +88,7 @@ public class TrigToAdjustAIPower : MonoBehaviour
             {
                 return;
             }
-            if (ai.cachedTransform.position.x < this.owner.cachedTransform.position.x)
+            if (ai.cachedTransform.position.x < this.player.cachedTransform.position.x)
             {
                 this.SetAiToSpeedUp(ai);
             }
@@ -110,7 +109,7 @@ public class TrigToAdjustAIPower : MonoBehaviour
             }
         }
         var info = new TrigAI(ai);
-        if (ai.cachedTransform.position.x > this.owner.cachedTransform.position.x)
+        if (ai.cachedTransform.position.x > this.player.cachedTransform.position.x)
         {
             this.colliderAI.Add(info);
             this.SetAiToSpeedDown(ai);

@@ -21,12 +21,12 @@ public class TrigToBubbleDialog : TrigFunBase
         }
         base.DoTrigFun();
 
-        Hero roleDialog = AI == null ? Player.Instance : AI;
+        Hero speaker = AI == null ? Player.Instance : AI;
         _dlog = SparkSingleton<UIManager>.Instance.popMenu("AIBubbleDialog", false);
         AIBubbleDialog dlogComp = _dlog.GetComponent<AIBubbleDialog>();
         if (dlogComp != null)
         {
-            dlogComp.Init(roleDialog, DialogIndex, 0);
+            dlogComp.Init(speaker, DialogIndex, 0);
             dlogComp.ShowImmediately(DialogLastTime);
         }
     }

@@ -85,7 +85,7 @@ public class TrigSpawnBlackMan : TrigSpawnAI
 
         if (Player.Instance.GetComponent<EscapeRunner>() == null)
         {
-            var bm = Player.Instance.cachedGameObject.AddComponent<EscapeRunner>();
+            Player.Instance.cachedGameObject.AddComponent<EscapeRunner>();
         }
     }
 
