@@ -21,9 +21,9 @@ public class Buff1001 : BattleBuffBase
 
     public void onEffectAdd(SparkEvent e)
     {
-        DebuffEffectData effectType = (DebuffEffectData)e.arg;
+        DebuffEffectData effectData = (DebuffEffectData)e.arg;
 
-        if (effectType.owner == owner && effectType.debuffType == 1)
+        if (effectData.owner == owner && effectData.debuffType == 1)
         { 
             if(currentBuffLevel >= 3)
                 return;

@@ -23,12 +23,12 @@ public class Buff1005 : BattleBuffBase
 
     public void onEffectAdd(SparkEvent e)
     {
-        DebuffEffectData effectType = (DebuffEffectData)e.arg;
+        DebuffEffectData effectData = (DebuffEffectData)e.arg;
 
-        if (effectType.owner == owner && effectType.isDie)
+        if (effectData.owner == owner && effectData.isDie)
         {
-            var lv = owner.heroAttr.GetBattlePropLevel(1060);
-            owner.trySetProp(1060 + lv);
+            var lv = owner.heroAttr.GetBattlePropLevel((int)PropBaseId.Speed);
+            owner.trySetProp((int)PropBaseId.Speed + lv);
         }
     }
 }

@@ -27,9 +27,9 @@ public class HeroConfigData : Dictionary<string, OneHeroSpecData>
         instance = json.Deserialize<HeroConfigData>(content);
     }
 
-    public OneHeroSpecData GetOneHeroSpecData(int heroId)
+    public OneHeroSpecData GetOneHeroSpecData(int heroCfgId)
     {
-        string key = heroId.ToString();
+        string key = heroCfgId.ToString();
         if (ContainsKey(key))
         {
             return this[key];
@@ -41,7 +41,7 @@ public class HeroConfigData : Dictionary<string, OneHeroSpecData>
     // The female heroes (101 fire, 103 wind).
     public static bool IsGirl(int heroCfgId)
     {
-        return heroCfgId == 101 || heroCfgId == 103;
+        return heroCfgId == (int)HeroView.HeroFire || heroCfgId == (int)HeroView.HeroWind;
     }
 
     // View prefab name under Client/Character/View/.

@@ -27,9 +27,9 @@ public class HeroUpgradeConfig : Dictionary<string, OneUpgradeData>
         instance = json.Deserialize<HeroUpgradeConfig>(content);
     }
 
-    public OneUpgradeData GetOneUpgradeData(int id)
+    public OneUpgradeData GetOneUpgradeData(int heroCfgId)
     {
-        string key = id.ToString();
+        string key = heroCfgId.ToString();
         if (ContainsKey(key))
         {
             return this[key];

@@ -10,7 +10,7 @@ public class PropBase : SparkBehaviour
 
     public virtual PropType propType
     {
-        get { return propId / 10 == 107 ? PropType.SHIELD : PropType.NORMAL; }
+        get { return propId / 10 * 10 == (int)PropBaseId.Shield ? PropType.SHIELD : PropType.NORMAL; }
     }
 
     // a used prop is gone

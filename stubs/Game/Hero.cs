@@ -299,10 +299,9 @@ public class Hero : SparkBehaviour
         {
             return;
         }
-        var add = typeof(GameObject).GetMethod("AddComponent", Type.EmptyTypes);
         foreach (var buff in buffs)
         {
-            var comp = (BattleBuffBase)add.MakeGenericMethod(BattleBuffBase.Effect2Comp[buff.effect]).Invoke(gameObject, null);
+            var comp = (BattleBuffBase)gameObject.AddComponent(BattleBuffBase.Effect2Comp[buff.effect]);
             comp.initValues(buff.val);
             comp.addToHero(this);
         }
