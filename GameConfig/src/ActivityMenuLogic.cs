@@ -26,7 +26,7 @@ public class ActivityMenuLogic : URMenuBase, IWaitEvent
     private bool isFinish = false;
     private int depthOfUp = 9;
     static bool FirstPop = true;
-    private Dictionary<UIToggle, int> Toggle2AMCfg = new Dictionary<UIToggle, int>();
+    private Dictionary<UIToggle, int> toggleTabIndex = new Dictionary<UIToggle, int>();
 
     #region Awake and Start
     public override void onStart()
@@ -34,7 +34,7 @@ public class ActivityMenuLogic : URMenuBase, IWaitEvent
 
         for (int i = 0; i < SwitchButton.Count; i++)
         {
-            Toggle2AMCfg.Add(SwitchButton[i], i);
+            toggleTabIndex.Add(SwitchButton[i], i);
         }
 
         SwitchTo(0);
@@ -127,7 +127,7 @@ public class ActivityMenuLogic : URMenuBase, IWaitEvent
         if (activeToggle == null)
             return;
 
-        int tabType = Toggle2AMCfg[activeToggle];
+        int tabType = toggleTabIndex[activeToggle];
         if (CurrentIndex == tabType)
             return;
         SwitchTo(tabType);

@@ -388,7 +388,7 @@ public class ActivityMenuLogic2 : URMenuBase, IPopupMenu, IWaitEvent
         go.transform.localScale = Vector3.one;
     }
 
-    private void OnActiveRewardGot(DailyTaskStatus obj)
+    private void OnActiveRewardGot(DailyTaskStatus status)
     {
         InitTaskMenu();
     }

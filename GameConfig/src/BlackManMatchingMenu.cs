@@ -26,7 +26,7 @@ public class BlackManMatchingMenu : URMenuBase
     public List<GameObject> father;
     bool isDisConnectBeforeRetunn = false;
     bool _isDisLoadingText = false;
-    AccountWaitInfo[] listIndex;
+    AccountWaitInfo[] players;
     bool isPlayerShowFinished = false;
    
     System.Action onUnpop;
@@ -171,11 +171,11 @@ public class BlackManMatchingMenu : URMenuBase
     private void onPlayerRoomChange(AccountWaitInfo[] info)
     {
         SparkLog.Log("[RPC] onPlayerRoomChange:");
-        listIndex = new AccountWaitInfo[info.Length];
+        players = new AccountWaitInfo[info.Length];
         for (int i = 0; i < info.Length; ++i)
         {
             SparkLog.LogWarningFormat("player id={0},isBlackMan={1},spawnIndex={2}.", info[i].id,info[i].isBalckMan,info[i].SpwanIndex);
-            listIndex[i] = info[i];
+            players[i] = info[i];
         }
 
         Destroy(BackButton.gameObject);
@@ -190,13 +190,13 @@ public class BlackManMatchingMenu : URMenuBase
         StartCoroutine(connectToServer(server, id));
     }
 
-    private void onConnectToServer(AccountWaitInfo[] infos,Action<float> onLoadLoad)
+    private void onConnectToServer(AccountWaitInfo[] infos,Action<float> onResLoad)
     {
         SparkSingleton<UIManager>.Instance.UnloadMainMenuUI();
 
         SparkLog.LogWarning("[RPC] onConnectToServer,开始预加载");
         RMDEMO_Client.Instance.CancelPVPRace();
-        this.onResLoad = onLoadLoad;
+        this.onResLoad = onResLoad;
         StartCoroutine(startPreLoad(infos));
     }
     IEnumerator startPreLoad(AccountWaitInfo[] infos)
@@ -218,9 +218,9 @@ public class BlackManMatchingMenu : URMenuBase
 
     private void SetPlayerInfo()
     {
-        if (listIndex.Length != itemInfos.Count)
+        if (players.Length != itemInfos.Count)
         {
-            string log = "Error,length is not equal,count1=" + listIndex.Length + ",count2=" + itemInfos.Count;
+            string log = "Error,length is not equal,count1=" + players.Length + ",count2=" + itemInfos.Count;
             SparkLog.LogWarning(log);
             URTCPClient.Instance.SendLog(log);
             return;
@@ -232,17 +232,17 @@ public class BlackManMatchingMenu : URMenuBase
             itemInfos[i].gameObject.SetActive(true);
 
             // 把行坐标是自己的放到第0号位
-            if (listIndex[i].id==UserData.Instance.id && i!=0)
+            if (players[i].id==UserData.Instance.id && i!=0)
             {
-                var temp = listIndex[0];
-                listIndex[0] = listIndex[i];
-                listIndex[i] = temp;
+                var temp = players[0];
+                players[0] = players[i];
+                players[i] = temp;
             }
         }
 
-        for (int i = 1; i < listIndex.Length; ++i)
+        for (int i = 1; i < players.Length; ++i)
         {
-            itemInfos[i].SetInfo(listIndex[i]);
+            itemInfos[i].SetInfo(players[i]);
         }
 
       
@@ -267,9 +267,9 @@ public class BlackManMatchingMenu : URMenuBase
     {
         if (onResLoad != null)
         {
-            var progress2 = progress * 0.5f;
-            this.onResLoad(progress2);
-            itemInfos[0].DownloadPercent(progress2);
+            var overallProgress = progress * 0.5f;
+            this.onResLoad(overallProgress);
+            itemInfos[0].DownloadPercent(overallProgress);
         }
     }
 
@@ -277,18 +277,18 @@ public class BlackManMatchingMenu : URMenuBase
     {
         if (onResLoad != null)
         {
-            var progress2 = 0.5f + progress * 0.5f;
-            this.onResLoad(progress2);
-            itemInfos[0].DownloadPercent(progress2);
+            var overallProgress = 0.5f + progress * 0.5f;
+            this.onResLoad(overallProgress);
+            itemInfos[0].DownloadPercent(overallProgress);
         }
     }
 
     private void OtherPlayerProgress(uint playerId,float progess)
     {
         var hinfo = ClientBattleManager.Instance.GetHeroInfoById((int)playerId);
-        for(int i=0; i<listIndex.Length; ++i)
+        for(int i=0; i<players.Length; ++i)
         {
-            if(listIndex[i] == hinfo)
+            if(players[i] == hinfo)
             {
                 itemInfos[i].DownloadPercent(progess);
                 break;
@@ -299,9 +299,9 @@ public class BlackManMatchingMenu : URMenuBase
     IEnumerator CaluIndex()
     {
         yield return new WaitForSeconds(1f);
-        if (listIndex.Length != eightPoint.Count)
+        if (players.Length != eightPoint.Count)
         {
-            string log = "[CaluIndex]Error,length is not equal,count1=" + listIndex.Length + ",count2=" + eightPoint.Count;
+            string log = "[CaluIndex]Error,length is not equal,count1=" + players.Length + ",count2=" + eightPoint.Count;
             SparkLog.LogWarning(log);
             URTCPClient.Instance.SendLog(log);
             yield return new WaitForSeconds(1f);
@@ -309,9 +309,9 @@ public class BlackManMatchingMenu : URMenuBase
             yield break;
         }
 
-        for (int i = 0; i < listIndex.Length; i++)
+        for (int i = 0; i < players.Length; i++)
         {
-            if (listIndex[i].id == UserData.Instance.id)
+            if (players[i].id == UserData.Instance.id)
             {
                 GameObject indexobj = indexPrefarb.Clone();
                 indexobj.setParent(this.transform);
@@ -319,7 +319,7 @@ public class BlackManMatchingMenu : URMenuBase
                 float pos = father[0].transform.localPosition.x;
                 var tweenPos = indexobj.GetComponent<TweenPosition>();
                 UI2DSprite sprite = indexobj.GetComponent<UI2DSprite>();
-                Sprite icon = SparkSingleton<PreLoadManager>.Instance.GetBlackManEye(listIndex[i].SpwanIndex.ToString());
+                Sprite icon = SparkSingleton<PreLoadManager>.Instance.GetBlackManEye(players[i].SpwanIndex.ToString());
                 if(icon != null)
                 {
                     sprite.sprite2D = icon;
@@ -334,7 +334,7 @@ public class BlackManMatchingMenu : URMenuBase
             {
                 GameObject indexobj = indexPrefarb.Clone();
                 UI2DSprite sprite = indexobj.GetComponent<UI2DSprite>();
-                Sprite icon = SparkSingleton<PreLoadManager>.Instance.GetBlackManEye(listIndex[i].SpwanIndex.ToString());
+                Sprite icon = SparkSingleton<PreLoadManager>.Instance.GetBlackManEye(players[i].SpwanIndex.ToString());
                 if (icon != null)
                 {
                     sprite.sprite2D = icon;
@@ -373,7 +373,7 @@ public class BlackManMatchingMenu : URMenuBase
         
         List<int> posIndex = new List<int>() { 1, 3, 4, 5 };
 
-        listIndex = new AccountWaitInfo[MatchCount];
+        players = new AccountWaitInfo[MatchCount];
         for (int i = 0; i < MatchCount; i++)
         {
             if (i == 0)
@@ -382,7 +382,7 @@ public class BlackManMatchingMenu : URMenuBase
                 var petCfg = pet == null ? 0 : pet.configId;
                 var petLv = pet == null ? 0 : pet.level;
                 var petstar = pet == null ? 1 : pet.star; 
-                listIndex[i] = new AccountWaitInfo()
+                players[i] = new AccountWaitInfo()
                 {
                     id = (uint)UserData.Instance.id,
                     name = UserData.Instance.name,
@@ -409,7 +409,7 @@ public class BlackManMatchingMenu : URMenuBase
             {
                 var spawnIndex = posIndex.PickRandom();
                 var isblackMan = spawnIndex == 1 || spawnIndex == 2;
-                listIndex[i] = new AccountWaitInfo()
+                players[i] = new AccountWaitInfo()
                 {
                     id = (uint)i,
                     name = nameRamdonConfig.Instance.pleaseGivemeAName(true),
@@ -427,9 +427,9 @@ public class BlackManMatchingMenu : URMenuBase
             }
             waiting[i].SetActive(false);
             itemInfos[i].gameObject.SetActive(true);
-            itemInfos[i].SetInfo(listIndex[i]);
+            itemInfos[i].SetInfo(players[i]);
         }
-        SparkSingleton<ClientBattleManager>.Instance.SetPVPHeroInfo(listIndex);
+        SparkSingleton<ClientBattleManager>.Instance.SetPVPHeroInfo(players);
         yield return StartCoroutine(CaluIndex());
 
         if (afterGuideId != -1)

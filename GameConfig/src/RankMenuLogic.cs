@@ -64,7 +64,6 @@ public class RankMenuLogic : URMenuBase
 		{
 			yield break;
 		}
-        GridBig = this.GridBig;
         var childs = this.GridBig.GetChildList();
         foreach(var child in childs)
         {
@@ -72,7 +71,6 @@ public class RankMenuLogic : URMenuBase
             child.transform.parent = GridBig.transform.parent;
             child.gameObject.SetActive(false);
         }
-        GridSmall = this.GridSmall;
         childs = this.GridSmall.GetChildList();
         foreach (var child in childs)
         {
@@ -82,7 +80,7 @@ public class RankMenuLogic : URMenuBase
         }
 		int selfRank = -1;
 		List<PVPGroupPlayerInfo> rankList = new List<PVPGroupPlayerInfo>();
-		List<PVPGroupPlayerInfo> rankList0 = new List<PVPGroupPlayerInfo>();
+		List<PVPGroupPlayerInfo> sourceList = new List<PVPGroupPlayerInfo>();
 		PVPGroupPlayerInfo selfInfo = null;
 		if( _isShowFriend )
 		{
@@ -92,24 +90,24 @@ public class RankMenuLogic : URMenuBase
 			}
 			else
 			{
-				rankList0 = PlayerRankManager.FriendGroupList.members.ToList();
+				sourceList = PlayerRankManager.FriendGroupList.members.ToList();
 				switch(tabIndex)
 				{
 					case 0:
-						rankList0.Sort(( x, y ) => y.pvpBlackManCoinTotal - x.pvpBlackManCoinTotal );
+						sourceList.Sort(( x, y ) => y.pvpBlackManCoinTotal - x.pvpBlackManCoinTotal );
 						break;
 					case 1:
-						rankList0.Sort(( x, y ) => y.pvpPoint - x.pvpPoint );
+						sourceList.Sort(( x, y ) => y.pvpPoint - x.pvpPoint );
 						break;
 					case 2:
-						rankList0.Sort(( x, y ) => y.pvpDiamondTotal - x.pvpDiamondTotal );
+						sourceList.Sort(( x, y ) => y.pvpDiamondTotal - x.pvpDiamondTotal );
 						break;
 					case 3:
-						rankList0.Sort(( x, y ) => y.pvpGoldTotal - x.pvpGoldTotal );
+						sourceList.Sort(( x, y ) => y.pvpGoldTotal - x.pvpGoldTotal );
 						break;
 				}
-				_friendRankList[tabIndex] = rankList0;
-				rankList = rankList0;
+				_friendRankList[tabIndex] = sourceList;
+				rankList = sourceList;
 			}
 			selfInfo = rankList.FirstOrDefault(( data ) => data.id == UserData.Instance.id );
 			selfRank = rankList.IndexOf( selfInfo );
@@ -123,7 +121,7 @@ public class RankMenuLogic : URMenuBase
 					{
 						yield return PlayerRankManager.Instance.GetBlackManRankingList();
 					}
-					rankList0 = PlayerRankManager.BlackManRankGroupList.members;
+					sourceList = PlayerRankManager.BlackManRankGroupList.members;
 					selfRank = PlayerRankManager.BlackManRankGroupList.rank;
 					break;
 				case 1:
@@ -131,7 +129,7 @@ public class RankMenuLogic : URMenuBase
 					{
 						yield return PlayerRankManager.Instance.GetGroupRankingList();
 					}
-					rankList0 = PlayerRankManager.rankGroupList.members;
+					sourceList = PlayerRankManager.rankGroupList.members;
 					selfRank = PlayerRankManager.rankGroupList.rank;
 					break;
 				case 2:
@@ -139,7 +137,7 @@ public class RankMenuLogic : URMenuBase
 					{
 						yield return PlayerRankManager.Instance.GetDiamondCupRankingList();
 					}
-					rankList0 = PlayerRankManager.DiamondRankGroupList.members;
+					sourceList = PlayerRankManager.DiamondRankGroupList.members;
 					selfRank = PlayerRankManager.DiamondRankGroupList.rank;
 					break;
 				case 3:
@@ -147,13 +145,13 @@ public class RankMenuLogic : URMenuBase
 					{
 						yield return PlayerRankManager.Instance.GetGoldCupRankingList();
 					}
-					rankList0 = PlayerRankManager.GoldRankGroupList.members;
+					sourceList = PlayerRankManager.GoldRankGroupList.members;
 					selfRank = PlayerRankManager.GoldRankGroupList.rank;
 					break;
 			}
-			rankList = rankList0.ToList();
+			rankList = sourceList.ToList();
 
-			selfInfo = rankList0.FirstOrDefault( m => m.id == UserData.Instance.id );
+			selfInfo = sourceList.FirstOrDefault( m => m.id == UserData.Instance.id );
 			
 			if( selfInfo == null )
 			{
@@ -176,7 +174,6 @@ public class RankMenuLogic : URMenuBase
 		
 
 		var scrollView = ScrollViewSmall;
-		GridSmall = GridSmall;
 
 		if(selfInfo != null)
 		{
@@ -224,10 +221,10 @@ public class RankMenuLogic : URMenuBase
 	}
 	public void OnToggleChanged()
 	{
-		UIToggle curValue = UIToggle.GetActiveToggle(1);
-		if (curValue == null)
+		UIToggle activeToggle = UIToggle.GetActiveToggle(1);
+		if (activeToggle == null)
 			return;
-        int index = Convert.ToInt32(curValue.name);
+        int index = Convert.ToInt32(activeToggle.name);
 		if (index != _currentSelectedTabIndex)
 		{
 			if(_currentSelectedTabIndex >= 0){
@@ -250,9 +247,9 @@ public class RankMenuLogic : URMenuBase
 
 	public void OnToggleFriendChanged()
 	{
-		UIToggle curValue = UIToggle.GetActiveToggle(2);
-		if( curValue == null ) return;
-		_isShowFriend = curValue.name == "btnShowFriend";
+		UIToggle activeToggle = UIToggle.GetActiveToggle(2);
+		if( activeToggle == null ) return;
+		_isShowFriend = activeToggle.name == "btnShowFriend";
 		ChangeTab(_currentSelectedTabIndex);
 	}
 

@@ -458,19 +458,19 @@ public class ShopMenuLogic : URMenuBase
     {
         var ret = new List<UIShowTailItem.SubTailData>();
 
-		List<OneDress> uniques = DressConfig.Instance.GetDressDataByItemId(itemId);
+		List<OneDress> dresses = DressConfig.Instance.GetDressDataByItemId(itemId);
 		OneItem itemData = ItemConfig.Instance.GetItemData(itemId);
-        for (int i = 0; i < uniques.Count; ++i)
+        for (int i = 0; i < dresses.Count; ++i)
         {
-            string id = "Dress" + uniques[i].DressId;
+            string id = "Dress" + dresses[i].DressId;
             if (Dress.ContainsKey(id))
             {
                 UIShowTailItem.SubTailData dData = new UIShowTailItem.SubTailData()
                 {
                     tailName = itemData.name,
-                    stayTime = uniques[i].time,
+                    stayTime = dresses[i].time,
                     tailImg = tailImg,
-                    rewardToken = uniques[i].token,
+                    rewardToken = dresses[i].token,
                     costNum = Dress[id],
                     buyKey = id,
                 };

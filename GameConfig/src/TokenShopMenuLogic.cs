@@ -42,13 +42,13 @@ public class TokenShopMenuLogic : URMenuBase
 
 	void InitBtnLucky()
 	{
-		List<TokenItemData> tmp = GetColumnData (TokenItemData.ColumnType.LuckyBtn);
+		List<TokenItemData> luckyItems = GetColumnData (TokenItemData.ColumnType.LuckyBtn);
 		TokenItemData luckyData;
-		if (tmp.Count != 1) {
-			SparkLog.LogError ("no or more than one lucky data return:" + tmp.Count);
-			luckyData =  new  TokenItemData(){id=13, discount=100, column=4, price=LUCKY_TOKEN_NUM} ;
+		if (luckyItems.Count != 1) {
+			SparkLog.LogError ("no or more than one lucky data return:" + luckyItems.Count);
+			luckyData =  new  TokenItemData(){id=13, discount=100, column=(int)TokenItemData.ColumnType.LuckyBtn, price=LUCKY_TOKEN_NUM} ;
 		} else {
-			luckyData = tmp [0];
+			luckyData = luckyItems [0];
 		}
 		btnLuckyCost.text = luckyData.price.ToString ();
 
@@ -145,11 +145,11 @@ public class TokenShopMenuLogic : URMenuBase
 	void ShowItem ()
 	{
 		for (int i = 0; i < data.Count; i++) {
-			GameObject obj = itemPrefab.Clone ();
-			obj.SetActive (true);
-			obj.transform.localScale = Vector3.one;
-			obj.GetComponent<UIShowTokenCostItem> ().ShowItem (data [i]);
-			obj.setParent (grid.transform);
+			GameObject item = itemPrefab.Clone ();
+			item.SetActive (true);
+			item.transform.localScale = Vector3.one;
+			item.GetComponent<UIShowTokenCostItem> ().ShowItem (data [i]);
+			item.setParent (grid.transform);
 		}
 		grid.repositionNow = true;
 

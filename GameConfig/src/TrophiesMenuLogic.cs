@@ -82,8 +82,8 @@ public class TrophiesMenuLogic : URMenuBase,IWaitEvent
 			Container.SetActive (true);
 			StartCoroutine (DelayShowTrophies (trophiesList));
 		} else {
-			foreach (var obj in trophiesList) {
-				obj.SetActive(true);
+			foreach (var trophy in trophiesList) {
+				trophy.SetActive(true);
 			}
 			if (trophiesList.Count-2 > 5)
 			{
@@ -121,35 +121,35 @@ public class TrophiesMenuLogic : URMenuBase,IWaitEvent
 			GameObject icon = null;
 			bool isSpcial=false;
 			int itemId=0;
-			string num=string.Empty;
+			string quantityText=string.Empty;
 			if(item==null)
 			{
 				itemId=EquipConfig.Instance.get(equip.equip).itemId;
-				num="1";
+				quantityText="1";
 			}
 			else
 			{
 				itemId=item.id;
 				isSpcial=ItemConfig.Instance.determinIsCoreItem(item.id.ToString());
-				OneItem one=ItemConfig.Instance.GetItemData(itemId);
-				num=item.quantity.ToString();
-				if(one.type==34 || one.type==36 || one.type==38 || one.type==18 || one.type==17)
+				OneItem itemData=ItemConfig.Instance.GetItemData(itemId);
+				quantityText=item.quantity.ToString();
+				if(itemData.type==34 || itemData.type==36 || itemData.type==38 || itemData.type==18 || itemData.type==17)
 				{
-					num+="天";
+					quantityText+="天";
 				}
 			}
 			v.GetComponent<UIShowItemInfo> ().itemID = itemId;
 
-			if(num.Contains("天"))
+			if(quantityText.Contains("天"))
 			{
-				v.FindChild("name").GetComponent<UILabel>().text=ItemConfig.Instance.GetItemData(itemId).name+"（"+num+"）";
+				v.FindChild("name").GetComponent<UILabel>().text=ItemConfig.Instance.GetItemData(itemId).name+"（"+quantityText+"）";
 				v.FindChild("txt").GetComponent<UILabel>().text=string.Empty;
 			}
 			
 			else
 			{
 				v.FindChild("name").GetComponent<UILabel>().text=ItemConfig.Instance.GetItemData(itemId).name;
-				v.FindChild("txt").GetComponent<UILabel>().text=num;
+				v.FindChild("txt").GetComponent<UILabel>().text=quantityText;
 			}
 
 			icon = ItemConfig.Instance.GetItemIconPrefab (itemId.ToString());
@@ -212,8 +212,8 @@ public class TrophiesMenuLogic : URMenuBase,IWaitEvent
 	{
 		yield return null;
 		Container.SetActive (true);
-		foreach (var obj in trophiesList) {
-			obj.SetActive(true);
+		foreach (var trophy in trophiesList) {
+			trophy.SetActive(true);
 			yield return new WaitForSeconds(0.3f);
 		}
 		SparkSingleton<AudioManager>.Instance.PlaySound (AudioManager.SoundType.reward);

@@ -60,7 +60,7 @@ public class ClientBattleManager : SparkSingleton<ClientBattleManager>
     public Color GetHeroFontColorByHero(Hero hero)
     {
         if (hero is Player)
-            return new Color(0f, 1f, 0f);
-        return hero.IsBlackMan ? new Color(1f, 0f, 0f) : Color.white;
+            return Color.green;
+        return hero.IsBlackMan ? Color.red : Color.white;
     }
 }

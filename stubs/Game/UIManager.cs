@@ -25,7 +25,7 @@ public class UIManager : SparkSingleton<UIManager>
     }
 
     // builds the view Client/UI720/<menuName> under the UI root; a menu on it is remembered and started
-    public GameObject popMenu(string menuName, bool flag)
+    public GameObject popMenu(string menuName, bool isPopup)
     {
         var prefab = Resources.Load<GameObject>(MENU_PATH + menuName);
         if (prefab == null)
@@ -36,7 +36,7 @@ public class UIManager : SparkSingleton<UIManager>
         var go = Instantiate(prefab);
         go.name = menuName;
         go.transform.parent = Root;
-        go.transform.localScale = new Vector3(1f, 1f, 1f);
+        go.transform.localScale = Vector3.one;
         var menu = go.GetComponent<MenuBase>();
         if (menu != null)
         {
@@ -46,9 +46,9 @@ public class UIManager : SparkSingleton<UIManager>
         return go;
     }
 
-    public T popMenu<T>(string menuName, bool flag = false) where T : MenuBase
+    public T popMenu<T>(string menuName, bool isPopup = false) where T : MenuBase
     {
-        var go = popMenu(menuName, flag);
+        var go = popMenu(menuName, isPopup);
         return go == null ? null : go.GetComponent<T>();
     }
 
