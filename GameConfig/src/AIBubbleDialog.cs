@@ -40,7 +40,7 @@ public class AIBubbleDialog : WidgetFollowTarget
     {
         Target = ai.transform;
         name = ai.name;
-        _dialogTexts = dialogText.Split(',').Select((Func<string, string>)(s => s.Trim())).Where((Func<string, bool>)(s => !string.IsNullOrEmpty(s))).ToList();
+        _dialogTexts = dialogText.Split(',').Select(s => s.Trim()).Where(s => !string.IsNullOrEmpty(s)).ToList();
         _txt = transform.Find("txt").GetComponent<UILabel>();
         _txt.gameObject.SetActive(false);
         CD = cd;

@@ -5,15 +5,15 @@ public class ChampStage : Dictionary<int, ChampStage.OneChampStage>
 {
     public static Dictionary<int, string> mapCode2String;
     static ChampStage(){
-        Dictionary<int, string> tmp = new Dictionary<int, string>();
-        tmp.Add(0, "Spec");
-        tmp.Add(1, "ChampSta");
-        tmp.Add(2, "ChampEnergy");
-        tmp.Add(3, "ChampDefend");
-        tmp.Add(4, "ChampSpeed");
-        tmp.Add(5, "ChampAfter");
-        tmp.Add(6, "ChampBefore");
-        mapCode2String = tmp;
+        Dictionary<int, string> codeToName = new Dictionary<int, string>();
+        codeToName.Add(0, "Spec");
+        codeToName.Add(1, "ChampSta");
+        codeToName.Add(2, "ChampEnergy");
+        codeToName.Add(3, "ChampDefend");
+        codeToName.Add(4, "ChampSpeed");
+        codeToName.Add(5, "ChampAfter");
+        codeToName.Add(6, "ChampBefore");
+        mapCode2String = codeToName;
     }
 
     private static ChampStage instance;

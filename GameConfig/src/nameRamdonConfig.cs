@@ -42,10 +42,10 @@ public class nameRamdonConfig : Dictionary<string,oneName>
 	public string pleaseGivemeAName (bool isAi)
 	{
 		if(isAi){
-			int sex = UnityEngine.Random.Range (0,GetMeNameBox("aiF").Count);
-			string xing = GetMeNameBox("aiF")[sex];
-			sex = UnityEngine.Random.Range (0,GetMeNameBox("aiL").Count);
-			string ming = GetMeNameBox("aiL")[sex];
+			int nameIndex = UnityEngine.Random.Range (0,GetMeNameBox("aiF").Count);
+			string xing = GetMeNameBox("aiF")[nameIndex];
+			nameIndex = UnityEngine.Random.Range (0,GetMeNameBox("aiL").Count);
+			string ming = GetMeNameBox("aiL")[nameIndex];
 			return xing+ming;
 		}
 		List<string> userLType = new List<string>(){"userL1","userL2"};

@@ -61,14 +61,14 @@ namespace URunWebAPI.GameConfig
         public void LocalSave()
         {
             JsonSerializer json = new JsonSerializer();
-            Dictionary<string, object> obj = new Dictionary<string, object>();
+            Dictionary<string, object> tips = new Dictionary<string, object>();
 
             foreach (var tip in instance)
             {
-                obj.Add(tip.Key, tip.Value);
+                tips.Add(tip.Key, tip.Value);
             }
 
-            File.WriteAllText(filePath, json.Serialize(obj), Encoding.UTF8);
+            File.WriteAllText(filePath, json.Serialize(tips), Encoding.UTF8);
         }
     }
 

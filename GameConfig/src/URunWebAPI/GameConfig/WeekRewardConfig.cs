@@ -37,8 +37,7 @@ namespace URunWebAPI.GameConfig
 					if (result.Success) {
 						instance = new WeekRewardConfig ();
 						JsonDeserializer deserial = new JsonDeserializer ();
-						WeekRewardConfig dic = deserial.Deserialize<WeekRewardConfig> (result.Message);
-						instance = dic;
+						instance = deserial.Deserialize<WeekRewardConfig> (result.Message);
 						Inited = true;
 					}
 				}));
