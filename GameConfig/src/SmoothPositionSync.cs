@@ -32,7 +32,7 @@ public class SmoothPositionSync : UnityEngine.MonoBehaviour
 
     private PosSyncData currentSyncData;
 
-    private Queue<PosSyncData> syncDataStack = new Queue<PosSyncData>();
+    private Queue<PosSyncData> syncDataQueue = new Queue<PosSyncData>();
 
     System.Action<bool> predictAction;
 
@@ -82,7 +82,7 @@ public class SmoothPositionSync : UnityEngine.MonoBehaviour
                 }
                 else
                 {
-                    syncDataStack.Enqueue(data);
+                    syncDataQueue.Enqueue(data);
                 }
             }
             else if (isPacketDelayed) //远端逻辑数据为延迟前逻辑时间
@@ -92,9 +92,9 @@ public class SmoothPositionSync : UnityEngine.MonoBehaviour
                 ulong correct = localTime - remoteTime + tolerence - (ulong)clientDelayTime;
                 float deltaTime = (float)correct / 1000f;
 
-                Vector3 pos1 = pos + Vector3.Scale(vel, new Vector3(deltaTime, deltaTime, deltaTime));
+                Vector3 predictedPos = pos + Vector3.Scale(vel, new Vector3(deltaTime, deltaTime, deltaTime));
 
-                PosSyncData data = new PosSyncData(vel, pos1, remoteTime + correct);
+                PosSyncData data = new PosSyncData(vel, predictedPos, remoteTime + correct);
 
                 currentSyncData = data;
                 fractionStartTime = localTime;
@@ -131,12 +131,12 @@ public class SmoothPositionSync : UnityEngine.MonoBehaviour
                     currentSyncData.targetPos,
                     (float)(localTime - fractionStartTime) / (float)fractionDuration);
             }
-            else if (syncDataStack.Count > 0)
+            else if (syncDataQueue.Count > 0)
             {
                 lastClientPos = currentSyncData.targetPos;
                 fractionStartTime = fractionTargetTime;
 
-                currentSyncData = syncDataStack.Dequeue();
+                currentSyncData = syncDataQueue.Dequeue();
                 fractionTargetTime = currentSyncData.remoteTime + (ulong)clientDelayTime;
                 fractionDuration = fractionTargetTime - fractionStartTime;
 

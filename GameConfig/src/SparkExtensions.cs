@@ -125,15 +125,15 @@ public static class SparkExtensions
         return null;
     }
 
-    // Posts event `type`; listeners' method `name` gets a SparkEvent with arg.
-    public static void PostEvent(this MonoBehaviour sender, EvtType type, string name, object arg)
+    // Posts event `eventType`; listeners' method `methodName` gets a SparkEvent with arg.
+    public static void PostEvent(this MonoBehaviour sender, EvtType eventType, string methodName, object arg)
     {
-        SparkNotification.Instance.Post(type.ToString(), name, arg);
+        SparkNotification.Instance.Post(eventType.ToString(), methodName, arg);
     }
 
-    public static void PostEvent(this MonoBehaviour sender, string type, string name)
+    public static void PostEvent(this MonoBehaviour sender, string eventName, string methodName)
     {
-        SparkNotification.Instance.Post(type, name, null);
+        SparkNotification.Instance.Post(eventName, methodName, null);
     }
 
     public static int toUnixtimestamp(this DateTime dt)

@@ -68,8 +68,8 @@ public class SparkServer : uLink.MonoBehaviour
 
         listenPort = port;
         uLink.Network.isAuthoritativeServer = true;
-        uLink.NetworkConnectionError r = uLink.Network.InitializeServer(maxConnection, port);
-        Debug.Log(r);
+        uLink.NetworkConnectionError error = uLink.Network.InitializeServer(maxConnection, port);
+        Debug.Log(error);
         uLink.Network.InitializeSecurity();
     }
 
@@ -92,7 +92,7 @@ public class SparkServer : uLink.MonoBehaviour
         Debug.Log("Lobby connected. Using level: " + ServerManager.Instance.LEVEL_NAME);
 
         // Register the new dungeon
-        uLobby.ServerRegistry.AddServer(ServerManager.Instance.SERVER_HOST, listenPort, (int)10, ServerManager.Instance.LEVEL_NAME, ServerManager.Instance.SERVER_TYPE);
+        uLobby.ServerRegistry.AddServer(ServerManager.Instance.SERVER_HOST, listenPort, 10, ServerManager.Instance.LEVEL_NAME, ServerManager.Instance.SERVER_TYPE);
     }
 
     void Lobby_OnFailedToConnect(uLobby.LobbyConnectionError error)

@@ -20,17 +20,17 @@ public class UDPIPV6Socket : NetworkSocket
         catch (Exception) { }
         try { _socket.Ttl = 255; }
         catch (Exception) { }
-        staticMethod(_socket);
+        disableUdpConnectionReset(_socket);
     }
 
-    static void staticMethod(Socket sock)
+    static void disableUdpConnectionReset(Socket sock)
     {
         if (Environment.OSVersion.Platform != PlatformID.Unix)
         {
             try
             {
-                byte[] IN_VALUE = new byte[] { 0 };
-                sock.IOControl(unchecked((int)0xD800000C), IN_VALUE, null);
+                byte[] inValue = new byte[] { 0 };
+                sock.IOControl(unchecked((int)0xD800000C), inValue, null);
             }
             catch { }
         }
