@@ -1,5 +1,5 @@
 // Stand-in for the protocol namespaces the game files import but take nothing from (Renvoro.Common comes with
-// Renvoro.Common.Protocol, declared in 001; URunWebAPI.Core is declared with the models).
+// Renvoro.Common.Protocol, declared in GameConfig; URunWebAPI.Core is declared with the models).
 namespace URProtoData
 {
     /// <summary>Marks the URProtoData namespace.</summary>
