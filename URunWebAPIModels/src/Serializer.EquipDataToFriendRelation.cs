@@ -5,7 +5,7 @@ namespace URunWebAPI.Models {
     public sealed partial class Serializer : ProtoBuf.Meta.TypeModel {
         
         private static void Write(EquipData instance, ProtoBuf.ProtoWriter dest) {
-            if ((object)(instance.GetType()) != (object)(typeof(EquipData))) {
+            if (instance.GetType() != typeof(EquipData)) {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(EquipData), instance.GetType());
             }
             uint msgFieldValue_id = instance.id;
@@ -170,7 +170,7 @@ namespace URunWebAPI.Models {
         }
         
         private static void Write(EquipResult instance, ProtoBuf.ProtoWriter dest) {
-            if ((object)(instance.GetType()) != (object)(typeof(EquipResult))) {
+            if (instance.GetType() != typeof(EquipResult)) {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(EquipResult), instance.GetType());
             }
         }
@@ -192,7 +192,7 @@ namespace URunWebAPI.Models {
         }
         
         private static void Write(FarmResttimes instance, ProtoBuf.ProtoWriter dest) {
-            if ((object)(instance.GetType()) != (object)(typeof(FarmResttimes))) {
+            if (instance.GetType() != typeof(FarmResttimes)) {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(FarmResttimes), instance.GetType());
             }
         }
@@ -214,7 +214,7 @@ namespace URunWebAPI.Models {
         }
         
         private static void Write(FarmResult instance, ProtoBuf.ProtoWriter dest) {
-            if ((object)(instance.GetType()) != (object)(typeof(FarmResult))) {
+            if (instance.GetType() != typeof(FarmResult)) {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(FarmResult), instance.GetType());
             }
         }
@@ -236,7 +236,7 @@ namespace URunWebAPI.Models {
         }
         
         private static void Write(FriendData instance, ProtoBuf.ProtoWriter dest) {
-            if ((object)(instance.GetType()) != (object)(typeof(FriendData))) {
+            if (instance.GetType() != typeof(FriendData)) {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(FriendData), instance.GetType());
             }
             uint msgFieldValue_id = instance.id;
@@ -512,7 +512,7 @@ namespace URunWebAPI.Models {
                         oldArr_equips.Add(item);
                     }
                     while (source.TryReadFieldHeader(num18));
-                    if ((object)(arrElem_equips) != (object)(oldArr_equips)) {
+                    if (arrElem_equips != oldArr_equips) {
                         instance.equips = oldArr_equips;
                     }
                     continue;
@@ -535,7 +535,7 @@ namespace URunWebAPI.Models {
                         oldArr_otherHeroes.Add(item);
                     }
                     while (source.TryReadFieldHeader(num19));
-                    if ((object)(arrElem_otherHeroes) != (object)(oldArr_otherHeroes)) {
+                    if (arrElem_otherHeroes != oldArr_otherHeroes) {
                         instance.otherHeroes = oldArr_otherHeroes;
                     }
                     continue;
@@ -558,7 +558,7 @@ namespace URunWebAPI.Models {
                         oldArr_otherPets.Add(item);
                     }
                     while (source.TryReadFieldHeader(num20));
-                    if ((object)(arrElem_otherPets) != (object)(oldArr_otherPets)) {
+                    if (arrElem_otherPets != oldArr_otherPets) {
                         instance.otherPets = oldArr_otherPets;
                     }
                     continue;
@@ -581,7 +581,7 @@ namespace URunWebAPI.Models {
                         oldArr_pvpRecords.Add(item);
                     }
                     while (source.TryReadFieldHeader(num21));
-                    if ((object)(arrElem_pvpRecords) != (object)(oldArr_pvpRecords)) {
+                    if (arrElem_pvpRecords != oldArr_pvpRecords) {
                         instance.pvpRecords = oldArr_pvpRecords;
                     }
                     continue;
@@ -610,7 +610,7 @@ namespace URunWebAPI.Models {
                         }
                         ProtoBuf.ProtoReader.EndSubItem(token_battleProps, source);
                     }
-                    if ((object)(arrElem_battleProps) != (object)(oldArr_battleProps)) {
+                    if (arrElem_battleProps != oldArr_battleProps) {
                         instance.battleProps = oldArr_battleProps;
                     }
                     continue;
@@ -629,7 +629,7 @@ namespace URunWebAPI.Models {
         }
         
         private static void Write(FriendHeroPetInfo instance, ProtoBuf.ProtoWriter dest) {
-            if ((object)(instance.GetType()) != (object)(typeof(FriendHeroPetInfo))) {
+            if (instance.GetType() != typeof(FriendHeroPetInfo)) {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(FriendHeroPetInfo), instance.GetType());
             }
             int msgFieldValue_configID = instance.configID;
@@ -677,7 +677,7 @@ namespace URunWebAPI.Models {
         }
         
         private static void Write(FriendMessage instance, ProtoBuf.ProtoWriter dest) {
-            if ((object)(instance.GetType()) != (object)(typeof(FriendMessage))) {
+            if (instance.GetType() != typeof(FriendMessage)) {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(FriendMessage), instance.GetType());
             }
             string msgFieldValue_message = instance.message;
@@ -737,7 +737,7 @@ namespace URunWebAPI.Models {
         }
         
         private static void Write(FriendRelation instance, ProtoBuf.ProtoWriter dest) {
-            if ((object)(instance.GetType()) != (object)(typeof(FriendRelation))) {
+            if (instance.GetType() != typeof(FriendRelation)) {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(FriendRelation), instance.GetType());
             }
             uint msgFieldValue_friend = instance.friend;

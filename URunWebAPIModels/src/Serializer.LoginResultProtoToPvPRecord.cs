@@ -406,7 +406,7 @@ namespace URunWebAPI.Models
                             } while (source.TryReadFieldHeader(field));
                         }
 
-                        varItems = (object)varItems == (object)items_cnt ? null : items_cnt;
+                        varItems = varItems == items_cnt ? null : items_cnt;
                         if (varItems != null)
                         {
                             instance.items = varItems;
